@@ -85,7 +85,7 @@ namespace Com.Sellelio.Consumer.Sdk.Beans.Config
 
         // Metadata.xml XPath constructor reference: path="/api/package[@name='com.sellelio.consumer.sdk.beans.config']/class[@name='RemoteConfig']/constructor[@name='RemoteConfig' and count(parameter)=0]"
         [Register (".ctor", "()V", "")]
-        public RemoteConfig () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+        public unsafe RemoteConfig () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
             // If a handle is already attached before this body runs, this wrapper is bound to an
             // existing Java object. Returning early avoids allocating a second Java object for the

@@ -1,0 +1,16 @@
+// Stand-in of Mono.Android's Android.Content.BroadcastReceiver.
+using System;
+using Android.Runtime;
+
+namespace Android.Content
+{
+    [Register("android/content/BroadcastReceiver", DoNotGenerateAcw = true)]
+    public abstract class BroadcastReceiver : Java.Lang.Object
+    {
+        public BroadcastReceiver() { }
+
+        protected BroadcastReceiver(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public abstract void OnReceive(Context context, Intent intent);
+    }
+}

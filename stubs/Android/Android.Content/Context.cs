@@ -1,0 +1,14 @@
+// Stand-in of Mono.Android's Android.Content.Context.
+using System;
+using Android.Runtime;
+
+namespace Android.Content
+{
+    [Register("android/content/Context", DoNotGenerateAcw = true)]
+    public abstract class Context : Java.Lang.Object
+    {
+        protected Context() { }
+
+        protected Context(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+    }
+}
