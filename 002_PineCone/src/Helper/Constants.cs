@@ -119,6 +119,17 @@ namespace PineCone.Helper
 
     #endregion
 
+    #region Encryption
+
+    /// <summary>
+    /// AES-256-CBC key and IV (PKCS7 padding) of AESEncryption; the server decrypts with the same
+    /// values.
+    /// </summary>
+    public const string AesKeyBase64 = "v0Q1TEKCyJ7jZw68j8nW99mJhw4JF/u/fOc6AoVwYvg=";
+    public const string AesIvBase64 = "l0E8dEWXZBViqs2eh2H3HA==";
+
+    #endregion
+
     #region WebViewURL
 
     public const string DeeplinkDataScheme = "https";

@@ -11,7 +11,6 @@ namespace PineCone.Helper
 	using PineCone.Interface;
 	using PineCone.Service;
 	using PineCone.SQLite;
-	using PineCone.SQLite.LogDBModels;
 
 	#endregion
 
@@ -76,6 +75,9 @@ namespace PineCone.Helper
         {
             get
             {
+				// The environment variable PINECONE_HOST_URI, when set, takes the place of the region's address.
+				if (!string.IsNullOrEmpty(Environment.GetEnvironmentVariable("PINECONE_HOST_URI")))
+					return Environment.GetEnvironmentVariable("PINECONE_HOST_URI");
 				switch (DeviceData.LanguageInfo.CountryCode)
 				{
 					case "US":

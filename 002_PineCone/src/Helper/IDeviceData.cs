@@ -1,11 +1,10 @@
 using System;
-using Plugin.DeviceInfo.Abstractions;
 
 namespace PineCone.Helper
 {
   /// <summary>
   /// The property and parameter types BatteryState, HeapInfo, StorageInfo, LocaleInfo and the time
-  /// modes come from Plugin.DeviceInfo.Abstractions.
+  /// modes are defined in this namespace, PineCone.Helper.
   /// </summary>
   public interface IDeviceData
   {

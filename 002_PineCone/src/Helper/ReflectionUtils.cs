@@ -30,7 +30,7 @@ namespace PineCone.Helper
         /// Builds x =&gt; (object)x.Prop for a public instance property of T; throws
         /// ArgumentException when the name is not found.
         /// </summary>
-        public static Expression<Func<T, Object>> GetPropertyExpression<T>(string propertyName)
+        public static Expression<Func<T, Object>> GetPropertyExpression<T>(this string propertyName)
         {
             PropertyInfo propInfo = typeof(T).GetProperty(propertyName);
 
@@ -135,7 +135,7 @@ namespace PineCone.Helper
         /// Counts every reference type and Nullable&lt;T&gt; as nullable; only plain value types
         /// return false.
         /// </summary>
-        public static bool IsNullable(Type t)
+        public static bool IsNullable(this Type t)
         {
             if (!t.IsValueType)
             {

@@ -6,6 +6,7 @@ using System.Threading;
 using PineCone.Helper;
 using PineCone.Interface;
 using Utilities = PineCone.Helper.Utilities;
+using ITimer = PineCone.Interface.ITimer;
 
 namespace PineCone.SQLite
 {

@@ -25,7 +25,7 @@ namespace PineCone.SQLite
     {
         public int Value { get; private set; }
 
-        public MaxLength(int length, PineCone.LogDatabase.ErrorSeverity severity = PineCone.LogDatabase.ErrorSeverity.Moderate) : base(severity)
+        public MaxLength(int length, PineCone.SQLite.LogDatabase.ErrorSeverity severity = PineCone.SQLite.LogDatabase.ErrorSeverity.Moderate) : base(severity)
         {
             this.Value = length;
         }
@@ -54,7 +54,7 @@ namespace PineCone.SQLite
     [System.AttributeUsage(System.AttributeTargets.Property)]
     public class NotNull : SeverityAttribute
     {
-        public NotNull(PineCone.LogDatabase.ErrorSeverity severity = PineCone.LogDatabase.ErrorSeverity.Moderate) : base(severity)
+        public NotNull(PineCone.SQLite.LogDatabase.ErrorSeverity severity = PineCone.SQLite.LogDatabase.ErrorSeverity.Moderate) : base(severity)
         {
         }
     }
@@ -165,6 +165,11 @@ namespace PineCone.SQLite
         }
     }
 
+    public static class ColumnNameExtension
+    {
+        public static string GetColumnName(this System.Reflection.PropertyInfo pi) => ColumnName.GetColumnName(pi);
+    }
+
     [System.AttributeUsage(System.AttributeTargets.Property, AllowMultiple = false)]
     public class IgnoreColumn : System.Attribute
     {
@@ -194,9 +199,9 @@ namespace PineCone.SQLite
     /// </summary>
     public class SeverityAttribute : System.Attribute
     {
-        public PineCone.LogDatabase.ErrorSeverity ErrorSeverity { get; protected set; }
+        public PineCone.SQLite.LogDatabase.ErrorSeverity ErrorSeverity { get; protected set; }
 
-        public SeverityAttribute(PineCone.LogDatabase.ErrorSeverity severity)
+        public SeverityAttribute(PineCone.SQLite.LogDatabase.ErrorSeverity severity)
         {
             this.ErrorSeverity = severity;
         }
@@ -214,7 +219,7 @@ namespace PineCone.SQLite
         {
         }
 
-        public Encrypted(System.Type encryptedType, PineCone.LogDatabase.ErrorSeverity severity = LogDatabase.ErrorSeverity.Moderate) : base(severity)
+        public Encrypted(System.Type encryptedType, PineCone.SQLite.LogDatabase.ErrorSeverity severity = LogDatabase.ErrorSeverity.Moderate) : base(severity)
         {
             this.EncryptedType = encryptedType;
         }
@@ -354,7 +359,7 @@ namespace PineCone.SQLite
         /// The supported mask is the bitwise OR of the given values, so {1, 4, 8} gives 13. An
         /// empty array leaves the mask at 0.
         /// </summary>
-        public Mask(long[] values, PineCone.LogDatabase.ErrorSeverity severity = PineCone.LogDatabase.ErrorSeverity.Moderate) : base(severity)
+        public Mask(long[] values, PineCone.SQLite.LogDatabase.ErrorSeverity severity = PineCone.SQLite.LogDatabase.ErrorSeverity.Moderate) : base(severity)
         {
             this.SupportedMask = 0;
             foreach(long Value in values)
@@ -363,7 +368,7 @@ namespace PineCone.SQLite
             }
         }
 
-        public Mask(System.Type maskType, PineCone.LogDatabase.ErrorSeverity severity = PineCone.LogDatabase.ErrorSeverity.Moderate) : base(severity)
+        public Mask(System.Type maskType, PineCone.SQLite.LogDatabase.ErrorSeverity severity = PineCone.SQLite.LogDatabase.ErrorSeverity.Moderate) : base(severity)
         {
             this.SupportedMask = 0;
             var EnumValues = Enum.GetValues(maskType);
@@ -392,7 +397,7 @@ namespace PineCone.SQLite
     [System.AttributeUsage(System.AttributeTargets.Class)]
     public class NotEmpty : PineCone.SQLite.SeverityAttribute
     {
-        public NotEmpty(PineCone.LogDatabase.ErrorSeverity severity = PineCone.LogDatabase.ErrorSeverity.Moderate) : base(severity)
+        public NotEmpty(PineCone.SQLite.LogDatabase.ErrorSeverity severity = PineCone.SQLite.LogDatabase.ErrorSeverity.Moderate) : base(severity)
         {
         }
     }
@@ -411,7 +416,7 @@ namespace PineCone.SQLite
     [System.AttributeUsage(System.AttributeTargets.Property)]
     public class NotWhitespace : SeverityAttribute
     {
-        public NotWhitespace(PineCone.LogDatabase.ErrorSeverity severity = PineCone.LogDatabase.ErrorSeverity.Moderate) : base(severity)
+        public NotWhitespace(PineCone.SQLite.LogDatabase.ErrorSeverity severity = PineCone.SQLite.LogDatabase.ErrorSeverity.Moderate) : base(severity)
         {
         }
     }

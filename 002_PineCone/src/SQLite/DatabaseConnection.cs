@@ -925,7 +925,7 @@ namespace PineCone.SQLite
                 {
                     src--;
                 }
-                else if (SQLite3Result.OK != result)
+                else if (SQLite3Result.Ok != result)
                 {
                     throw new DatabaseException($"Cannot bind argument {src} to position {dst}");
                 }

@@ -2,7 +2,7 @@ using Newtonsoft.Json;
 using PineCone.Helper;
 using PineCone.Interface;
 using PineCone.Model;
-using PineCone.SQLite.LogDatabase;
+using static PineCone.SQLite.LogDatabase;
 using System;
 using System.Net;
 using System.Reflection;

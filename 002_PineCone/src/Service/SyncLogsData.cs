@@ -2,7 +2,7 @@ using Newtonsoft.Json;
 using PineCone.Helper;
 using PineCone.Model;
 using PineCone.SQLite;
-using PineCone.SQLite.LogDatabase;
+using static PineCone.SQLite.LogDatabase;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -9,7 +9,6 @@ using Newtonsoft.Json;
 using PineCone.Model;
 using PineCone.Interface;
 using PineCone.Helper;
-using PineCone.Structures;
 
 namespace PineCone.Service
 {
@@ -231,22 +230,22 @@ namespace PineCone.Service
                         // PREFS_ASK_SECURITY_QUESTION_AFTER_LOGIN and
                         // CurrentlyUsedSecurityQuestionsList to drive the follow-up step.
                         dataProvider.UserEmail = response.Email;
-                        dataProvider.PersistentSettings.SetBoolProperty(Constants.PREFS_NEW_USER_ID_FLAG, response.NewUserIdFlag);
+                        dataProvider.PersistentSettings.SetBoolProperty(Constants.PrefsNewUserIdFlag, response.NewUserIdFlag);
                         dataProvider.UserFirstName = response.FirstName;
                         dataProvider.UserLastName = response.LastName;
-                        dataProvider.PersistentSettings.SetProperty(Constants.PREFS_LANGUAGE, response.PreferredLanguage);
-                        dataProvider.PersistentSettings.SetProperty(Constants.PREFS_FULL_NAME, response.FullName);
-                        dataProvider.PersistentSettings.SetBoolProperty(Constants.PREFS_ACCOUNT_LOCKED, response.AccountLocked);
-                        dataProvider.PersistentSettings.SetProperty(Constants.PREFS_SESSION_ID, response.SessionId);
-                        dataProvider.PersistentSettings.SetProperty(Constants.PREFS_PHONE_NUMBER, response.PhoneNumber);
-                        dataProvider.PersistentSettings.SetBoolProperty(Constants.PREFS_SETUP_SECURITY_QUESTION_REQUIRED, response.SetUpSecQnsFlag);
-                        dataProvider.PersistentSettings.SetBoolProperty(Constants.PREFS_SETUP_PHONE_NUMBER_REQUIRED, response.SetUpPhoneNoFlag);
-                        dataProvider.PersistentSettings.SetBoolProperty(Constants.PREFS_FORCE_PHONE_UPDATE_REQUIRED, response.ForcedPhoneUpdateFlag);
-                        dataProvider.PersistentSettings.SetBoolProperty(Constants.PREFS_FORCED_RESET_PWD, response.ForcedResetPassword);
-                        dataProvider.PersistentSettings.SetBoolProperty(Constants.PREFS_ASK_SECURITY_QUESTION_AFTER_LOGIN, response.AskSecQnsFlag);
+                        dataProvider.PersistentSettings.SetProperty(Constants.PrefsLanguage, response.PreferredLanguage);
+                        dataProvider.PersistentSettings.SetProperty(Constants.PrefsFullName, response.FullName);
+                        dataProvider.PersistentSettings.SetBoolProperty(Constants.PrefsAccountLocked, response.AccountLocked);
+                        dataProvider.PersistentSettings.SetProperty(Constants.PrefsSessionId, response.SessionId);
+                        dataProvider.PersistentSettings.SetProperty(Constants.PrefsPhoneNumber, response.PhoneNumber);
+                        dataProvider.PersistentSettings.SetBoolProperty(Constants.PrefsSetupSecurityQuestionRequired, response.SetUpSecQnsFlag);
+                        dataProvider.PersistentSettings.SetBoolProperty(Constants.PrefsSetupPhoneNumberRequired, response.SetUpPhoneNoFlag);
+                        dataProvider.PersistentSettings.SetBoolProperty(Constants.PrefsForcePhoneUpdateRequired, response.ForcedPhoneUpdateFlag);
+                        dataProvider.PersistentSettings.SetBoolProperty(Constants.PrefsForcedResetPwdFlag, response.ForcedResetPassword);
+                        dataProvider.PersistentSettings.SetBoolProperty(Constants.PrefsAskSecurityQuestionAfterLogin, response.AskSecQnsFlag);
                         dataProvider.CurrentlyUsedSecurityQuestionsList = response.Questions;
-                        dataProvider.PersistentSettings.SetProperty(Constants.PREFS_SUBSCRIBE_FLAG, response.SubscribeFlag);
-                        dataProvider.PersistentSettings.SetProperty(Constants.PREFS_UNSIBSCRIPTION_TYPE, response.UnsubscriptionType);
+                        dataProvider.PersistentSettings.SetProperty(Constants.PrefsSubscribeFlag, response.SubscribeFlag);
+                        dataProvider.PersistentSettings.SetProperty(Constants.PrefsUnsubscriptionType, response.UnsubscriptionType);
                         // The login result is logged with logWebResponseInfoEvent set to true.
                         FinishOperation(new DataTransmissionResult(DataTransmissionOperation.Login, DataTransmissionStatus.Success, -1, response.Status.StatusMessage), true);
                         return true;
@@ -284,20 +283,20 @@ namespace PineCone.Service
                         // removes it. The total count is stored either way.
                         if (response.AssignmentsList?.Any() == true)
                         {
-                            dataProvider.PersistentSettings.SetStringSetProperty(Constants.PREFS_SURVEY_ASSIGNMENTS_LIST, response.AssignmentsList.Select(elem => JsonConvert.SerializeObject(elem)).ToList());
+                            dataProvider.PersistentSettings.SetStringSetProperty(Constants.PrefsSurveyAssignmentsList, response.AssignmentsList.Select(elem => JsonConvert.SerializeObject(elem)).ToList());
                         }
                         else
                         {
-                            dataProvider.PersistentSettings.RemoveProperty(Constants.PREFS_SURVEY_ASSIGNMENTS_LIST);
+                            dataProvider.PersistentSettings.RemoveProperty(Constants.PrefsSurveyAssignmentsList);
                         }
-                        dataProvider.PersistentSettings.SetProperty(Constants.PREFS_SURVEY_ASSIGNMENTS_TOTAL_COUNT, response.TotalCount);
+                        dataProvider.PersistentSettings.SetProperty(Constants.PrefsSurveyAssignmentsTotalCount, response.TotalCount);
                         FinishOperation(new DataTransmissionResult(DataTransmissionOperation.SurveyAssignments, DataTransmissionStatus.Success, -1, response.Status.StatusMessage));
                         return true;
                     }
                     // On a server error both cached values are removed, so stale assignments are
                     // not shown as current.
-                    dataProvider.PersistentSettings.RemoveProperty(Constants.PREFS_SURVEY_ASSIGNMENTS_LIST);
-                    dataProvider.PersistentSettings.RemoveProperty(Constants.PREFS_SURVEY_ASSIGNMENTS_TOTAL_COUNT);
+                    dataProvider.PersistentSettings.RemoveProperty(Constants.PrefsSurveyAssignmentsList);
+                    dataProvider.PersistentSettings.RemoveProperty(Constants.PrefsSurveyAssignmentsTotalCount);
                     FinishOperation(new DataTransmissionResult(DataTransmissionOperation.SurveyAssignments, DataTransmissionStatus.ServerError, -1, response.Status.StatusMessage));
                     return true;
                 });
@@ -329,18 +328,18 @@ namespace PineCone.Service
                     {
                         if (response.RecentActivitiesList?.Any() == true)
                         {
-                            dataProvider.PersistentSettings.SetStringSetProperty(Constants.PREFS_RECENT_ACTIVITIES_SHORT_LIST, response.RecentActivitiesList.Select(elem => JsonConvert.SerializeObject(elem)).ToList());
+                            dataProvider.PersistentSettings.SetStringSetProperty(Constants.PrefsRecentActivitiesShortList, response.RecentActivitiesList.Select(elem => JsonConvert.SerializeObject(elem)).ToList());
                         }
                         else
                         {
-                            dataProvider.PersistentSettings.RemoveProperty(Constants.PREFS_RECENT_ACTIVITIES_SHORT_LIST);
+                            dataProvider.PersistentSettings.RemoveProperty(Constants.PrefsRecentActivitiesShortList);
                         }
                         FinishOperation(new DataTransmissionResult(DataTransmissionOperation.RecentActivityShort, DataTransmissionStatus.Success, -1, response.Status.StatusMessage));
                         return true;
                     }
                     // On error the short list cache is cleared. The full-list variant below keeps
                     // its old cache on error instead.
-                    dataProvider.PersistentSettings.RemoveProperty(Constants.PREFS_RECENT_ACTIVITIES_SHORT_LIST);
+                    dataProvider.PersistentSettings.RemoveProperty(Constants.PrefsRecentActivitiesShortList);
                     FinishOperation(new DataTransmissionResult(DataTransmissionOperation.RecentActivityShort, DataTransmissionStatus.ServerError, -1, response.Status.StatusMessage));
                     return true;
                 });
@@ -372,11 +371,11 @@ namespace PineCone.Service
                     {
                         if (response.RecentActivitiesList?.Any() == true)
                         {
-                            dataProvider.PersistentSettings.SetStringSetProperty(Constants.PREFS_RECENT_ACTIVITIES_FULL_LIST, response.RecentActivitiesList.Select(elem => JsonConvert.SerializeObject(elem)).ToList());
+                            dataProvider.PersistentSettings.SetStringSetProperty(Constants.PrefsRecentActivitiesFullList, response.RecentActivitiesList.Select(elem => JsonConvert.SerializeObject(elem)).ToList());
                         }
                         else
                         {
-                            dataProvider.PersistentSettings.RemoveProperty(Constants.PREFS_RECENT_ACTIVITIES_FULL_LIST);
+                            dataProvider.PersistentSettings.RemoveProperty(Constants.PrefsRecentActivitiesFullList);
                         }
                         FinishOperation(new DataTransmissionResult(DataTransmissionOperation.RecentActivitiesFull, DataTransmissionStatus.Success, -1, response.Status.StatusMessage));
                         return true;
@@ -410,7 +409,7 @@ namespace PineCone.Service
                 {
                     if (string.Equals(response.Status.StatusCode, EnumExtension.NumberString(WebStatusCode.Success)))
                     {
-                        dataProvider.PersistentSettings.SetProperty(Constants.PREFS_REWARDS_BALANCE_POINT, response.BalancePoint);
+                        dataProvider.PersistentSettings.SetProperty(Constants.PrefsRewardsBalancePoint, response.BalancePoint);
                         FinishOperation(new DataTransmissionResult(DataTransmissionOperation.RewardPointsInfo, DataTransmissionStatus.Success, -1, response.Status.StatusMessage));
                         return true;
                     }
@@ -444,8 +443,8 @@ namespace PineCone.Service
                 {
                     if (string.Equals(response.Status.StatusCode, EnumExtension.NumberString(WebStatusCode.Success)))
                     {
-                        dataProvider.PersistentSettings.SetProperty(Constants.PREFS_REWARD_SSO_REDIRECT_LINK, response.RedirectLink);
-                        dataProvider.PersistentSettings.SetBoolProperty(Constants.PREFS_REWARD_SSO_IS_ACTIVE_IN_GPMS, response.IsActiveInGPMS);
+                        dataProvider.PersistentSettings.SetProperty(Constants.PrefsRewardSSORedirectLink, response.RedirectLink);
+                        dataProvider.PersistentSettings.SetBoolProperty(Constants.PrefsRewardSSOIsActiveInGPMS, response.IsActiveInGPMS);
                         FinishOperation(new DataTransmissionResult(DataTransmissionOperation.RewardSSO, DataTransmissionStatus.Success, -1, response.Status.StatusMessage));
                         return true;
                     }
@@ -510,7 +509,7 @@ namespace PineCone.Service
             {
                 PhoneUpdateRequest request = new PhoneUpdateRequest
                 {
-                    UserId = AESEncryption.EncryptToBase64String(dataProvider.PersistentSettings.GetProperty(Constants.PREFS_USER_ID)),
+                    UserId = AESEncryption.EncryptToBase64String(dataProvider.PersistentSettings.GetProperty(Constants.PrefsUserId)),
                     CountryCode = dataProvider.CountryId,
                     PhoneNumber = phoneNumber,
                     IsMobileNumber = isMobilePhone,
@@ -539,8 +538,8 @@ namespace PineCone.Service
                         // one.
                         if (!String.IsNullOrEmpty(verificationCode))
                         {
-                            dataProvider.PersistentSettings.SetProperty(Constants.PREFS_PHONE_NUMBER, isMobilePhone ? phoneNumber : null);
-                            dataProvider.PersistentSettings.SetProperty(Constants.PREFS_LANDLINE_NUMBER, isMobilePhone ? null : phoneNumber);
+                            dataProvider.PersistentSettings.SetProperty(Constants.PrefsPhoneNumber, isMobilePhone ? phoneNumber : null);
+                            dataProvider.PersistentSettings.SetProperty(Constants.PrefsLandlineNumber, isMobilePhone ? null : phoneNumber);
                         }
                         FinishOperation(new DataTransmissionResult(DataTransmissionOperation.PhoneUpdate, DataTransmissionStatus.Success, -1, response.Status.StatusMessage));
                         return true;
@@ -563,9 +562,9 @@ namespace PineCone.Service
                 // For a forgot-password reset, identity comes from the query string of the stored
                 // reset link, because the user is not logged in. Otherwise the logged-in provider
                 // values are used.
-                if (operation == PasswordOperation.Forgot)
+                if (operation == PasswordOperation.ResetViaEmail)
                 {
-                    var queryData = Utilities.GetQueryStringData(dataProvider.PersistentSettings.GetProperty(Constants.PREFS_RESET_PASSOWRD_LINK));
+                    var queryData = Utilities.GetQueryStringData(dataProvider.PersistentSettings.GetProperty(Constants.PrefsResetPassowrdLinkFlag));
                     panelId = queryData.panelId;
                     panelistId = queryData.panelistId;
                     emailId = queryData.email;
@@ -598,7 +597,7 @@ namespace PineCone.Service
                     if (string.Equals(response.Status.StatusCode, EnumExtension.NumberString(WebStatusCode.Success)))
                     {
                         // clear field from password request - one time usage only
-                        dataProvider.PersistentSettings.RemoveProperty(Constants.PREFS_PANELIST_ID);
+                        dataProvider.PersistentSettings.RemoveProperty(Constants.PrefsPanelistId);
                         FinishOperation(new DataTransmissionResult(DataTransmissionOperation.PasswordUpdate, DataTransmissionStatus.Success, -1, response.Status.StatusMessage));
                         return true;
                     }
@@ -639,7 +638,7 @@ namespace PineCone.Service
                     if (string.Equals(response.Status.StatusCode, EnumExtension.NumberString(WebStatusCode.Success)))
                     {
                         // keep the currently saved question clear and set to the new one
-                        var storedQuestions = dataProvider.PersistentSettings.GetStringSetProperty(Constants.PREFS_SECRET_QUESTOINS_LIST);
+                        var storedQuestions = dataProvider.PersistentSettings.GetStringSetProperty(Constants.PrefsSecretQuestionsList);
                         // After a successful change, the locally used question list is replaced
                         // with just the chosen question, looked up in the cached catalogue. If the
                         // catalogue is missing or lacks the id, the previous list is kept.
@@ -703,7 +702,7 @@ namespace PineCone.Service
                 {
                     if (string.Equals(response.Status.StatusCode, EnumExtension.NumberString(WebStatusCode.Success)))
                     {
-                        var storedLanguages = dataProvider.PersistentSettings.GetStringSetProperty(Constants.PREFS_PANEL_LANGUAGES);
+                        var storedLanguages = dataProvider.PersistentSettings.GetStringSetProperty(Constants.PrefsPanelLanguages);
                         if (storedLanguages != null)
                         {
                             // The stored language code is updated only when the new id is found in
@@ -712,7 +711,7 @@ namespace PineCone.Service
                             var foundLanguage = storedLanguages.Select(q => JsonConvert.DeserializeObject<PanelLanguage>(q)).ToList()?.FirstOrDefault(q => String.Equals(q.LanguageID, languageId));
                             if (foundLanguage != null)
                             {
-                                dataProvider.PersistentSettings.SetProperty(Constants.PREFS_LANGUAGE, foundLanguage.LanguageCode);
+                                dataProvider.PersistentSettings.SetProperty(Constants.PrefsLanguage, foundLanguage.LanguageCode);
                             }
                         }
                         FinishOperation(new DataTransmissionResult(DataTransmissionOperation.UpdatePreferLanguage, DataTransmissionStatus.Success, -1, response.Status.StatusMessage));
@@ -757,7 +756,7 @@ namespace PineCone.Service
                     if (string.Equals(response.Status.StatusCode, EnumExtension.NumberString(WebStatusCode.Success)))
                     {
                         // keep the currently saved question clear and set to the new one
-                        var storedQuestions = dataProvider.PersistentSettings.GetStringSetProperty(Constants.PREFS_SECRET_QUESTOINS_LIST);
+                        var storedQuestions = dataProvider.PersistentSettings.GetStringSetProperty(Constants.PrefsSecretQuestionsList);
                         if (storedQuestions != null)
                         {
                             var foundQuestion = storedQuestions.Select(q => JsonConvert.DeserializeObject<GetAllQuestion>(q)).ToList()?.FirstOrDefault(q => String.Equals(q.QuestionId, questionId));
@@ -813,7 +812,7 @@ namespace PineCone.Service
                         dataProvider.UserId = userId;
                         dataProvider.ForgotPasswordResponseAdditionalDetails = response.AdditionalDetails;
                         // store the stringset of QuestionDetail for each question record selection - used after (for step 4 of the process)
-                        dataProvider.PersistentSettings.SetStringSetProperty(Constants.PREFS_SECURITY_QUESTIONS_LIST, response.SecurityQuestions.Select(q => JsonConvert.SerializeObject(q)).ToList());
+                        dataProvider.PersistentSettings.SetStringSetProperty(Constants.PrefsSecurityQuestionsList, response.SecurityQuestions.Select(q => JsonConvert.SerializeObject(q)).ToList());
                         FinishOperation(new DataTransmissionResult(DataTransmissionOperation.ValidateUser, DataTransmissionStatus.Success, -1, response.Status.StatusMessage));
                         return true;
                     }
@@ -1112,7 +1111,7 @@ namespace PineCone.Service
                     // cached link always comes from a complete response.
                     if (string.Equals(response.Status.StatusCode, EnumExtension.NumberString(WebStatusCode.Success)) && response.SurveyRedirectInfo != null)
                     {
-                        dataProvider.PersistentSettings.SetProperty(Constants.PREFS_SURVEY_REDIRECT_LINK, JsonConvert.SerializeObject(response.SurveyRedirectInfo));
+                        dataProvider.PersistentSettings.SetProperty(Constants.PrefsSurveyRedirectLink, JsonConvert.SerializeObject(response.SurveyRedirectInfo));
                         FinishOperation(new DataTransmissionResult(DataTransmissionOperation.SurveyRedirectLink, DataTransmissionStatus.Success, -1, response.Status.StatusMessage));
                     }
                     else
@@ -1154,13 +1153,13 @@ namespace PineCone.Service
                         // list is empty.
                         if (response.HistoryData != null)
                         {
-                            dataProvider.PersistentSettings.SetStringSetProperty(Constants.PREFS_SURVEY_HISTORY_LIST, response.HistoryData.Select(elem => JsonConvert.SerializeObject(elem)).ToList());
+                            dataProvider.PersistentSettings.SetStringSetProperty(Constants.PrefsSurveyHistoryList, response.HistoryData.Select(elem => JsonConvert.SerializeObject(elem)).ToList());
                         }
                         else
                         {
-                            dataProvider.PersistentSettings.RemoveProperty(Constants.PREFS_SURVEY_HISTORY_LIST);
+                            dataProvider.PersistentSettings.RemoveProperty(Constants.PrefsSurveyHistoryList);
                         }
-                        dataProvider.PersistentSettings.SetProperty(Constants.PREFS_SURVEY_HISTORY_TOTAL_COUNT, response.TotalCount);
+                        dataProvider.PersistentSettings.SetProperty(Constants.PrefsSurveyHistoryTotalCount, response.TotalCount);
                         FinishOperation(new DataTransmissionResult(DataTransmissionOperation.SurveyHistory, DataTransmissionStatus.Success, -1, response.Status.StatusMessage));
                     }
                     else
@@ -1193,19 +1192,19 @@ namespace PineCone.Service
                     {
                         if (response.RequestDetailsList != null)
                         {
-                            dataProvider.PersistentSettings.SetStringSetProperty(Constants.PREFS_CONTACT_US_REQUEST_DETAILS_LIST, response.RequestDetailsList.Select(elem => JsonConvert.SerializeObject(elem)).ToList());
+                            dataProvider.PersistentSettings.SetStringSetProperty(Constants.PrefsContactUsRequestDetailsList, response.RequestDetailsList.Select(elem => JsonConvert.SerializeObject(elem)).ToList());
                         }
                         else
                         {
-                            dataProvider.PersistentSettings.RemoveProperty(Constants.PREFS_CONTACT_US_REQUEST_DETAILS_LIST);
+                            dataProvider.PersistentSettings.RemoveProperty(Constants.PrefsContactUsRequestDetailsList);
                         }
                         if (response.StudyIdList != null)
                         {
-                            dataProvider.PersistentSettings.SetStringSetProperty(Constants.PREFS_CONTACT_US_STUDY_IDS_LIST, response.StudyIdList.Select(elem => JsonConvert.SerializeObject(elem)).ToList());
+                            dataProvider.PersistentSettings.SetStringSetProperty(Constants.PrefsContactUsStudyIdsList, response.StudyIdList.Select(elem => JsonConvert.SerializeObject(elem)).ToList());
                         }
                         else
                         {
-                            dataProvider.PersistentSettings.RemoveProperty(Constants.PREFS_CONTACT_US_STUDY_IDS_LIST);
+                            dataProvider.PersistentSettings.RemoveProperty(Constants.PrefsContactUsStudyIdsList);
                         }
                         FinishOperation(new DataTransmissionResult(DataTransmissionOperation.ContactUsGetTypes, DataTransmissionStatus.Success, -1, response.Status.StatusMessage));
                     }
@@ -1239,11 +1238,11 @@ namespace PineCone.Service
                     {
                         if (response.AutoRespondText != null)
                         {
-                            dataProvider.PersistentSettings.SetProperty(Constants.PREFS_CONTACT_US_AUTO_RESPOND_TEXT, JsonConvert.SerializeObject(response.AutoRespondText));
+                            dataProvider.PersistentSettings.SetProperty(Constants.PrefsContactUsAutoRespondText, JsonConvert.SerializeObject(response.AutoRespondText));
                         }
                         else
                         {
-                            dataProvider.PersistentSettings.RemoveProperty(Constants.PREFS_CONTACT_US_AUTO_RESPOND_TEXT);
+                            dataProvider.PersistentSettings.RemoveProperty(Constants.PrefsContactUsAutoRespondText);
 
                         }
                         FinishOperation(new DataTransmissionResult(DataTransmissionOperation.ContactUsAutoRespond, DataTransmissionStatus.Success, -1, response.Status.StatusMessage));
@@ -1286,7 +1285,7 @@ namespace PineCone.Service
                             CountryId = dataProvider.CountryId,
                             SubRequestType = subRequestType,
                             SubRequestTypeId = subReqTypeId,
-                            FullName = !string.IsNullOrEmpty(fullName) ? fullName : dataProvider.PersistentSettings.GetProperty(Constants.PREFS_FULL_NAME),
+                            FullName = !string.IsNullOrEmpty(fullName) ? fullName : dataProvider.PersistentSettings.GetProperty(Constants.PrefsFullName),
                             Email = AESEncryption.EncryptToBase64String(!string.IsNullOrEmpty(email) ? email : dataProvider.UserEmail),
                             RequestDetails = requestDetails,
                             IsLoggedIn = dataProvider.IsPanelistLogged,
@@ -1322,7 +1321,7 @@ namespace PineCone.Service
         {
             // The reset link is parsed on the caller's thread before the busy check, so this
             // parsing runs even when the service is busy and the request is rejected.
-            var wraperdata = Utilities.GetQueryStringData(dataProvider.PersistentSettings.GetProperty(Constants.PREFS_RESET_PASSOWRD_LINK));
+            var wraperdata = Utilities.GetQueryStringData(dataProvider.PersistentSettings.GetProperty(Constants.PrefsResetPassowrdLinkFlag));
 
             StartOperation(DataTransmissionOperation.ValidatePasswordLink, () =>
             {
@@ -1433,10 +1432,10 @@ namespace PineCone.Service
                     if (string.Equals(response.Status.StatusCode, EnumExtension.NumberString(WebStatusCode.Success)))
                     {
                         // we don't have to set dataProvider.MobSessionExpireInDays = response.MobSessionExpireInDays, this is for the backend internal session validity
-                        dataProvider.PersistentSettings.SetProperty(Constants.PREFS_VALIDATE_SESSION_EXPIRE_IN_DAYS, response.MobSessionExpireInDays);
+                        dataProvider.PersistentSettings.SetProperty(Constants.PrefsValidateSessionExpireInDays, response.MobSessionExpireInDays);
                         // also store these values
-                        dataProvider.PersistentSettings.SetBoolProperty(Constants.PREFS_FORCED_RESET_PWD, response.ForcedResetPassword);
-                        dataProvider.PersistentSettings.SetBoolProperty(Constants.PREFS_FORCE_PHONE_UPDATE_REQUIRED, response.ForcedPhoneUpdateFlag);
+                        dataProvider.PersistentSettings.SetBoolProperty(Constants.PrefsForcedResetPwdFlag, response.ForcedResetPassword);
+                        dataProvider.PersistentSettings.SetBoolProperty(Constants.PrefsForcePhoneUpdateRequired, response.ForcedPhoneUpdateFlag);
 
                         // even if according to the doc the push notification flag cannot be collected individually we are collecting this flag for this request and set to the data provider
                         dataProvider.PushNotificationsEnabled = response.PushNotificationFlag;
@@ -2175,16 +2174,16 @@ namespace PineCone.Service
                             Console.WriteLine($"LanguageCode " + item.LanguageCode);
                             Console.WriteLine($"############################################################################");
 
-                            dataProvider.PersistentSettings.SetProperty(Constants.PREFS_PANEL_LANGUAGE_NAME, item.LanguageName);
+                            dataProvider.PersistentSettings.SetProperty(Constants.PrefsPanelLanguageName, item.LanguageName);
                             dataProvider.LanguageId = item.LanguageCode;
                         }
                         if (webPanel.LanguagesList?.Count > 0)
                         {
-                            dataProvider.PersistentSettings.SetStringSetProperty(Constants.PREFS_PANEL_LANGUAGES, webPanel.LanguagesList.Select(admInfo => JsonConvert.SerializeObject(admInfo)).ToList());
+                            dataProvider.PersistentSettings.SetStringSetProperty(Constants.PrefsPanelLanguages, webPanel.LanguagesList.Select(admInfo => JsonConvert.SerializeObject(admInfo)).ToList());
                         }
                         else
                         {
-                            dataProvider.PersistentSettings.RemoveProperty(Constants.PREFS_PANEL_LANGUAGES);
+                            dataProvider.PersistentSettings.RemoveProperty(Constants.PrefsPanelLanguages);
                         }
                         finishAction(DataTransmissionStatus.Success, response.Status.StatusMessage);
                     }
@@ -2230,27 +2229,27 @@ namespace PineCone.Service
                     // an earlier panel or language therefore never survives a successful refresh.
                     if (response.UnsubscribeReason != null)
                     {
-                        dataProvider.PersistentSettings.SetProperty(Constants.PREFS_ADMIN_UNSUBSCRIBE_REASON, JsonConvert.SerializeObject(response.UnsubscribeReason));
+                        dataProvider.PersistentSettings.SetProperty(Constants.PrefsAdminUnsubscribeReason, JsonConvert.SerializeObject(response.UnsubscribeReason));
                     }
                     else
                     {
-                        dataProvider.PersistentSettings.RemoveProperty(Constants.PREFS_ADMIN_UNSUBSCRIBE_REASON);
+                        dataProvider.PersistentSettings.RemoveProperty(Constants.PrefsAdminUnsubscribeReason);
                     }
                     if (response.AdminSettings != null)
                     {
-                        dataProvider.PersistentSettings.SetStringSetProperty(Constants.PREFS_ADMIN_SETTINGS, response.AdminSettings.Select(admInfo => JsonConvert.SerializeObject(admInfo)).ToList());
+                        dataProvider.PersistentSettings.SetStringSetProperty(Constants.PrefsAdminSettings, response.AdminSettings.Select(admInfo => JsonConvert.SerializeObject(admInfo)).ToList());
                     }
                     else
                     {
-                        dataProvider.PersistentSettings.RemoveProperty(Constants.PREFS_ADMIN_SETTINGS);
+                        dataProvider.PersistentSettings.RemoveProperty(Constants.PrefsAdminSettings);
                     }
                     if (response.LanguageValues != null)
                     {
-                        dataProvider.PersistentSettings.SetStringSetProperty(Constants.PREFS_ADMIN_LANGUAGE_VALUES, response.LanguageValues.Select(lang => JsonConvert.SerializeObject(lang)).ToList());
+                        dataProvider.PersistentSettings.SetStringSetProperty(Constants.PrefsAdminLanguageValues, response.LanguageValues.Select(lang => JsonConvert.SerializeObject(lang)).ToList());
                     }
                     else
                     {
-                        dataProvider.PersistentSettings.RemoveProperty(Constants.PREFS_ADMIN_LANGUAGE_VALUES);
+                        dataProvider.PersistentSettings.RemoveProperty(Constants.PrefsAdminLanguageValues);
                     }
                     finishAction(DataTransmissionStatus.Success, response.Status.StatusMessage);
                 }
@@ -2276,7 +2275,7 @@ namespace PineCone.Service
                     {
                         LanguageId = dataProvider.LanguageId,
                         CountryId = dataProvider.CountryId,
-                        PanelId = dataProvider.PersistentSettings.GetProperty(Constants.PREFS_PANEL_ID)
+                        PanelId = dataProvider.PersistentSettings.GetProperty(Constants.PrefsPanelId)
                     }
                 },
                 Page = 1,
@@ -2291,13 +2290,13 @@ namespace PineCone.Service
                     // stored either way.
                     if (response.QuestionsList?.Any() == true)
                     {
-                        dataProvider.PersistentSettings.SetStringSetProperty(Constants.PREFS_SECRET_QUESTOINS_LIST, response.QuestionsList.Select(q => JsonConvert.SerializeObject(q)).ToList());
+                        dataProvider.PersistentSettings.SetStringSetProperty(Constants.PrefsSecretQuestionsList, response.QuestionsList.Select(q => JsonConvert.SerializeObject(q)).ToList());
                     }
                     else
                     {
-                        dataProvider.PersistentSettings.RemoveProperty(Constants.PREFS_SECRET_QUESTOINS_LIST);
+                        dataProvider.PersistentSettings.RemoveProperty(Constants.PrefsSecretQuestionsList);
                     }
-                    dataProvider.PersistentSettings.SetProperty(Constants.PREFS_SECRET_QUESTIONS_TOTAL_COUNT, response.TotalCount);
+                    dataProvider.PersistentSettings.SetProperty(Constants.PrefsSecretQuestionsTotalCount, response.TotalCount);
                     finishAction(DataTransmissionStatus.Success, response.Status.StatusMessage);
                 }
                 else
