@@ -1,0 +1,54 @@
+// Stand-in of the app's web service backend: its in-memory state, loaded from seed.json.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using Newtonsoft.Json;
+using PineCone.Service;
+
+namespace PineCone.Server
+{
+    public class Member
+    {
+        public string UserId, Password, Email, Phone, Landline, FirstName, LastName, PanelistId, PreferredLanguage;
+        /// <summary>Security question id -> answer.</summary>
+        public Dictionary<string, string> Answers = new Dictionary<string, string>();
+        public bool AskSecQnsFlag, SetUpSecQnsFlag, SetUpPhoneNoFlag, ForcedPhoneUpdateFlag, ForcedResetPwdFlag, PushNotificationFlag;
+        public string SubscribeFlag = "Y", UnsubscriptionType;
+        public int Points;
+        /// <summary>Newest first.</summary>
+        public List<RecentActivityData> RecentActivity = new List<RecentActivityData>();
+    }
+
+    public class Session
+    {
+        public Member Member;
+        public DateTime Created;
+    }
+
+    public class Mail
+    {
+        public string To, Subject, Body;
+        public override string ToString() => $"To: {To}\nSubject: {Subject}\n{Body}";
+    }
+
+    public class BackendState
+    {
+        /// <summary>Panel by the Domain that DataProvider.Domain sends.</summary>
+        public Dictionary<string, PanelInfo> Panels = new Dictionary<string, PanelInfo>(StringComparer.OrdinalIgnoreCase);
+        public AdminUnsubscribeReason UnsubscribeReasons;
+        public List<AdminSettingInfo> AdminSettings = new List<AdminSettingInfo>();
+        public List<AdminLanguageValue> LanguageValues = new List<AdminLanguageValue>();
+        public List<GetAllQuestion> SecurityQuestions = new List<GetAllQuestion>();
+        public List<Member> Members = new List<Member>();
+
+        [JsonIgnore] public Dictionary<string, Session> Sessions = new Dictionary<string, Session>();
+        [JsonIgnore] public List<Mail> Outbox = new List<Mail>();
+
+        public static BackendState Load(string path)
+        {
+            var state = JsonConvert.DeserializeObject<BackendState>(File.ReadAllText(path));
+            state.Panels = new Dictionary<string, PanelInfo>(state.Panels, StringComparer.OrdinalIgnoreCase);
+            return state;
+        }
+    }
+}

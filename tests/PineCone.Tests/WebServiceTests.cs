@@ -1,0 +1,151 @@
+// The rules of 002's WebMethodsService that sign-in and the session rest on, driven through a real
+// DataProvider against the backend stand-in (stubs/Server) hosted in this process.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using PineCone.Helper;
+using PineCone.Interface;
+using PineCone.Server;
+using PineCone.Service;
+using PineCone.SQLite;
+using Xunit;
+
+namespace PineCone.Tests
+{
+    /// <summary>Test classes that set PINECONE_HOST_URI share this collection, so they do not run at once.</summary>
+    [CollectionDefinition("PINECONE_HOST_URI")]
+    public class HostUriCollection { }
+
+    [Collection("PINECONE_HOST_URI")]
+    public class WebServiceTests : IDisposable
+    {
+        private readonly BackendServer server = new BackendServer { Print = _ => { } };
+        private readonly DataProvider provider;
+
+        public WebServiceTests()
+        {
+            server.Start(BackendServer.FreePort());
+            Environment.SetEnvironmentVariable("PINECONE_HOST_URI", server.BaseUri);
+            provider = new DataProvider("1.0", Blank<IPreferencesMgrImpl>(), Blank<IPushNotificationsMgrImpl>(),
+                Blank<INetworkReachability>(), Blank<IDeviceData>(), Blank<IDatabaseConnectionImplFactory>(),
+                Blank<ITimersFactory>(), new Settings());
+            Assert.Equal(DataTransmissionStatus.Success, Run(s => s.GetOnLoadApisRequest()).Status);
+        }
+
+        public void Dispose()
+        {
+            provider.Dispose();
+            server.Stop();
+            Environment.SetEnvironmentVariable("PINECONE_HOST_URI", null);
+        }
+
+        [Fact]
+        public void SignInMapsTheServersStatus()
+        {
+            var wrong = Run(s => s.LoginRequest("anna", "wrong"));
+            Assert.Equal(DataTransmissionStatus.ServerError, wrong.Status);
+            Assert.Contains("do not match", wrong.Message);
+            Assert.False(provider.IsPanelistLogged);
+
+            Assert.Equal(DataTransmissionStatus.Success, Run(s => s.LoginRequest("anna", "annapass1")).Status);
+            Assert.True(provider.IsPanelistLogged);
+            Assert.Equal(server.State.Sessions.Keys.Single(), provider.SessionId);
+        }
+
+        [Fact]
+        public void SecurityQuestionAfterSignInCommitsTheMemberOnlyWithTheRightAnswer()
+        {
+            Assert.Equal(DataTransmissionStatus.Success, Run(s => s.LoginRequest("ben", "benpass1")).Status);
+            Assert.True(provider.PersistentSettings.GetBoolProperty(Constants.PrefsAskSecurityQuestionAfterLogin));
+            Assert.False(provider.IsPanelistLogged);
+            var question = provider.CurrentlyUsedSecurityQuestionsList.Single();
+
+            var answer = new List<SecretQuestion> { new SecretQuestion { QuestionId = question.Id, Answer = "Porto" } };
+            var wrong = Run(s => s.LoginRequest("ben", "benpass1", answer));
+            Assert.Equal(DataTransmissionStatus.ServerError, wrong.Status);
+            Assert.Contains("not correct", wrong.Message);
+            Assert.False(provider.IsPanelistLogged);
+
+            answer[0].Answer = "Lisbon";
+            Assert.Equal(DataTransmissionStatus.Success, Run(s => s.LoginRequest("ben", "benpass1", answer)).Status);
+            Assert.True(provider.IsPanelistLogged);
+        }
+
+        [Fact]
+        public void AnUnknownSessionIsSessionExpired()
+        {
+            Run(s => s.LoginRequest("anna", "annapass1"));
+            Assert.Equal(DataTransmissionStatus.Success, Run(s => s.ValidateSessionRequest()).Status);
+            Assert.Equal(DataTransmissionStatus.Success, Run(s => s.RewardPointsInfoRequest()).Status);
+            Assert.Equal("1250", provider.PersistentSettings.GetProperty(Constants.PrefsRewardsBalancePoint));
+
+            server.State.Sessions.Clear();
+            foreach (var result in new[] { Run(s => s.ValidateSessionRequest()), Run(s => s.RewardPointsInfoRequest()) })
+            {
+                Assert.Equal(DataTransmissionStatus.SessionExpired, result.Status);
+                Assert.Equal(162, result.Code);
+            }
+        }
+
+        /// <summary>Runs one WebMethodsService call and waits for its result.</summary>
+        private DataTransmissionResult Run(Action<IWebMethodsService> call)
+        {
+            var done = new TaskCompletionSource<DataTransmissionResult>();
+            Action<DataTransmissionResult> finished = r => done.TrySetResult(r);
+            provider.WebService.OperationFinished += finished;
+            try
+            {
+                call(provider.WebService);
+                Assert.True(done.Task.Wait(TimeSpan.FromSeconds(30)), "no result");
+                return done.Task.Result;
+            }
+            finally
+            {
+                provider.WebService.OperationFinished -= finished;
+            }
+        }
+
+        private static T Blank<T>() => DispatchProxy.Create<T, BlankProxy>();
+
+        /// <summary>A device with nothing attached: every member answers a blank value: true flags
+        /// (reachable network, opened log database), SQL that runs and returns no rows, blank
+        /// interfaces and data objects. The log database is not what these tests are about.</summary>
+        public class BlankProxy : DispatchProxy
+        {
+            protected override object Invoke(MethodInfo method, object[] args)
+            {
+                var type = method.ReturnType;
+                if (type == typeof(void) || type == typeof(string)) return null;
+                if (method.Name == "get_ColumnCount") // the one select run here: PRAGMA table_info's six columns
+                    return 6;
+                if (type == typeof(bool)) return true;
+                if (type == typeof(SQLite3Defines.SQLite3Result))
+                    return method.Name == "Step" ? SQLite3Defines.SQLite3Result.Done : SQLite3Defines.SQLite3Result.Ok;
+                if (type.IsInterface)
+                    return typeof(WebServiceTests).GetMethod(nameof(Blank), BindingFlags.NonPublic | BindingFlags.Static)
+                        .MakeGenericMethod(type).Invoke(null, null);
+                return type.IsValueType || type.GetConstructor(Type.EmptyTypes) != null ? Activator.CreateInstance(type) : null;
+            }
+        }
+
+        /// <summary>IPersistentSettings as a dictionary.</summary>
+        private class Settings : IPersistentSettings
+        {
+            private readonly Dictionary<string, object> values = new Dictionary<string, object>();
+            public string GetProperty(string key) => values.GetValueOrDefault(key) as string;
+            public void SetProperty(string key, string value) => values[key] = value;
+            public bool GetBoolProperty(string key) => values.GetValueOrDefault(key) as bool? ?? false;
+            public void SetBoolProperty(string key, bool value) => values[key] = value;
+            public int GetIntProperty(string key) => values.GetValueOrDefault(key) as int? ?? 0;
+            public void SetIntProperty(string key, int value) => values[key] = value;
+            public List<string> GetStringSetProperty(string key) => values.GetValueOrDefault(key) as List<string>;
+            public void SetStringSetProperty(string key, List<string> value) => values[key] = value;
+            public void RemoveProperty(string key) => values.Remove(key);
+            public void RemovePropertyKeysSet(List<string> keys) => keys.ForEach(k => values.Remove(k));
+            public void ClearPreferences() => values.Clear();
+            public bool ContainsProperty(string key) => values.ContainsKey(key);
+        }
+    }
+}
