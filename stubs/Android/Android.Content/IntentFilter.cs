@@ -12,6 +12,8 @@ namespace Android.Content
 
         public IntentFilter() { }
 
+        public IntentFilter(string action) => AddAction(action);
+
         protected IntentFilter(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public void AddAction(string action) => actions.Add(action);

@@ -13,7 +13,15 @@ namespace Java.Lang
     [Register("java/lang/Integer", DoNotGenerateAcw = true)]
     public sealed class Integer : Object
     {
+        readonly int? value;
+
         internal Integer(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public Integer(int value) { this.value = value; }
+
+        public int IntValue() => value ?? 0;
+
+        public override string ToString() => value?.ToString() ?? base.ToString();
     }
 
     [Register("java/lang/Class", DoNotGenerateAcw = true)]

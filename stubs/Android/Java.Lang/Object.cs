@@ -63,6 +63,13 @@ namespace Java.Lang
 
         public override string ToString() => handle == IntPtr.Zero ? base.ToString() : Jvm.Describe(handle);
 
+        // As in Mono.Android: a .NET string or int stands for a java.lang.String or Integer.
+        public static implicit operator Object(string value) => value == null ? null : new String(value);
+
+        public static implicit operator Object(int value) => new Integer(value);
+
+        public static explicit operator string(Object value) => value?.ToString();
+
         public void Dispose()
         {
             Dispose(true);

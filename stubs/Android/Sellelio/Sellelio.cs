@@ -18,6 +18,7 @@ namespace Com.Sellelio.Consumer.Sdk
         static readonly object gate = new object();
         static Sellelio instance;
         readonly Context context;
+        readonly Context run = Android.App.Application.Context;
         SellelioConfig config;
         SellelioUser user = new SellelioUser();
         string pushToken;
@@ -28,8 +29,12 @@ namespace Com.Sellelio.Consumer.Sdk
 
         public static Sellelio GetInstance(Context context)
         {
-            lock (gate)
-                return instance ??= new Sellelio(context);
+            lock (gate) {
+                // A new run of the app (a new Application) starts with a new SDK.
+                if (instance == null || instance.run != Android.App.Application.Context)
+                    instance = new Sellelio(context);
+                return instance;
+            }
         }
 
         public SellelioUser User => user;

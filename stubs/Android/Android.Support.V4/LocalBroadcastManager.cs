@@ -1,10 +1,12 @@
-// Stand-in of the support library's LocalBroadcastManager: one per process; SendBroadcast hands
-// the intent to each receiver registered for its action, at once, on the caller's thread.
+// Stand-in of the support library's LocalBroadcastManager: one per run of the app; SendBroadcast
+// hands the intent to each receiver registered for its action (those registered when it is sent)
+// on the main thread, or at once on the caller's thread when no app runs.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using Android.Content;
 using Android.Runtime;
+using Android.StandIn;
 
 namespace Android.Support.V4.Content
 {
@@ -21,7 +23,14 @@ namespace Android.Support.V4.Content
         public static LocalBroadcastManager GetInstance(Context context)
         {
             lock (gate)
-                return instance ??= new LocalBroadcastManager(context);
+                return instance ??= new LocalBroadcastManager(context.ApplicationContext ?? context);
+        }
+
+        // A new run of the app starts with a new manager.
+        internal static void Reset()
+        {
+            lock (gate)
+                instance = null;
         }
 
         public void RegisterReceiver(BroadcastReceiver receiver, IntentFilter filter)
@@ -41,8 +50,13 @@ namespace Android.Support.V4.Content
             List<BroadcastReceiver> receivers;
             lock (registrations)
                 receivers = registrations.Where(r => r.Filter.HasAction(intent.Action)).Select(r => r.Receiver).ToList();
-            foreach (var receiver in receivers)
-                receiver.OnReceive(context, intent);
+            var host = Host.Current;
+            foreach (var receiver in receivers) {
+                if (host != null)
+                    host.Post(() => receiver.OnReceive(context, intent));
+                else
+                    receiver.OnReceive(context, intent);
+            }
             return receivers.Count > 0;
         }
     }
