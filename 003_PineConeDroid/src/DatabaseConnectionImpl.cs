@@ -150,7 +150,7 @@ namespace PineCone.Droid
             // match the engine's open flags. A zero VFS pointer selects the default VFS.
             var result = Open(pathUtf8, out dbConnection, (int)accessType, IntPtr.Zero);
 
-            var opened = result == SQLite3Result.OK;
+            var opened = result == SQLite3Result.Ok;
 
             if (opened)
             {
@@ -159,7 +159,7 @@ namespace PineCone.Droid
                 InitializeUtilitiesExtension(dbConnection);
 
                 // The pinyin collation is only installed when a collation was requested.
-                if (CollationType.None != collation)
+                if (CollationType.Default != collation)
                 {
                     CreatePinyinCollation(dbConnection, (int)collation);
                 }
@@ -200,7 +200,7 @@ namespace PineCone.Droid
                 throw new InterruptException($"SQL prepare statement interrupted");
             }
 
-            if (SQLite3Result.OK != result)
+            if (SQLite3Result.Ok != result)
                 return null;
 
             return new Statement(this, statement);
@@ -208,7 +208,7 @@ namespace PineCone.Droid
 
         public bool InitializeRegexpExtension()
         {
-            return InitializeRegexpExtension(dbConnection) == SQLite3Result.OK;
+            return InitializeRegexpExtension(dbConnection) == SQLite3Result.Ok;
         }
 
         public void ChangeCollation(CollationType collation)

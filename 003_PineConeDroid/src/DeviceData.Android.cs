@@ -18,7 +18,7 @@ namespace PineCone.Droid
     /// broadcasts. Properties that need a context read it through the weak reference and fall back
     /// to a default when it has been collected.
     /// </summary>
-    public class DeviceData : BroadcastReceiver, IDeviceData
+    public class DeviceData : BroadcastReceiver, PineCone.Helper.IDeviceData
     {
         Context Context;
         readonly PineCone.Helper.PineconeWeakReference<Context> wContext;
@@ -27,11 +27,11 @@ namespace PineCone.Droid
         //-----------------------------------------------
         //	BatteryState
         //-----------------------------------------------
-        public Helper.BatteryState BatteryState
+        public PineCone.Helper.BatteryState BatteryState
         {
             get
             {
-                Helper.BatteryState state = Helper.BatteryState.Unknown;
+                PineCone.Helper.BatteryState state = PineCone.Helper.BatteryState.Unknown;
 
                 // Without a live context the state stays Unknown, so callers must treat Unknown as
                 // "not read" as well as "not reported".
@@ -44,29 +44,29 @@ namespace PineCone.Droid
                     // nothing and returns the last battery intent, so this is a one-off read, not
                     // a subscription.
                     var intent = context.RegisterReceiver(null, filter);
-                    // Discharging and NotCharging both map to Charged, so a device off the charger
-                    // is reported as Charged rather than as discharging.
+                    // Discharging and NotCharging both map to Unplugged: a device off the charger
+                    // runs on its battery.
                     var status = (BatteryStatus)intent.GetIntExtra("status", (int)BatteryStatus.Unknown);
                     switch (status)
                     {
                         case BatteryStatus.Charging:
-                            state = Helper.BatteryState.Charging;
+                            state = PineCone.Helper.BatteryState.Charging;
                             break;
                         case BatteryStatus.Full:
-                            state = Helper.BatteryState.Full;
+                            state = PineCone.Helper.BatteryState.Full;
                             break;
                         case BatteryStatus.Discharging:
                         case BatteryStatus.NotCharging:
-                            state = Helper.BatteryState.Charged;
+                            state = PineCone.Helper.BatteryState.Unplugged;
                             break;
                         case BatteryStatus.Unknown:
                         default:
-                            state = Helper.BatteryState.Unknown;
+                            state = PineCone.Helper.BatteryState.Unknown;
                             break;
                     }
                 }
 
-                Helper.Utilities.ConsoleLog("Battery state: {0}", state);
+                PineCone.Helper.Utilities.ConsoleLog("Battery state: {0}", state);
                 return state;
             }
         }
@@ -97,7 +97,7 @@ namespace PineCone.Droid
                     f = (float)level / (float)scale * 100;
                 }
 
-                Helper.Utilities.ConsoleLog("Battery level: {0}", f);
+                PineCone.Helper.Utilities.ConsoleLog("Battery level: {0}", f);
                 return f;
             }
         }
@@ -123,7 +123,7 @@ namespace PineCone.Droid
                     f = temperature / 10f; // Celcius
                 }
 
-                Helper.Utilities.ConsoleLog("Battery temperature: {0}", f);
+                PineCone.Helper.Utilities.ConsoleLog("Battery temperature: {0}", f);
                 return f;
             }
         }
@@ -211,7 +211,7 @@ namespace PineCone.Droid
         //	TimeMode
         //-----------------------------------------------
         [Java.Lang.SuppressWarnings]
-        public Helper.SystemTimeMode TimeMode
+        public PineCone.Helper.SystemTimeMode TimeMode
         {
             get
             {
@@ -222,16 +222,16 @@ namespace PineCone.Droid
                     // from Settings.System. Any non-zero value counts as automatic.
                     if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.JellyBeanMr1)
                     {
-                        return (Settings.Global.GetInt(context.ContentResolver, Settings.Global.AutoTime) != 0) ? Helper.SystemTimeMode.Automatic : Helper.SystemTimeMode.Manual;
+                        return (Settings.Global.GetInt(context.ContentResolver, Settings.Global.AutoTime) != 0) ? PineCone.Helper.SystemTimeMode.Auto : PineCone.Helper.SystemTimeMode.Manual;
                     }
                     else
                     {
-                        return (Settings.System.GetInt(context.ContentResolver, Settings.System.AutoTime) != 0) ? Helper.SystemTimeMode.Automatic : Helper.SystemTimeMode.Manual;
+                        return (Settings.System.GetInt(context.ContentResolver, Settings.System.AutoTime) != 0) ? PineCone.Helper.SystemTimeMode.Auto : PineCone.Helper.SystemTimeMode.Manual;
                     }
                 }
                 else
                 {
-                    return Helper.SystemTimeMode.Unknown;
+                    return PineCone.Helper.SystemTimeMode.Unknown;
                 }
             }
         }
@@ -240,7 +240,7 @@ namespace PineCone.Droid
         //	TimeZoneMode
         //-----------------------------------------------
         [Java.Lang.SuppressWarnings]
-        public Helper.SystemTimeZoneMode TimeZoneMode
+        public PineCone.Helper.SystemTimeZoneMode TimeZoneMode
         {
             get
             {
@@ -250,16 +250,16 @@ namespace PineCone.Droid
                     // Same API 17 split as TimeMode, applied to the auto time zone flag.
                     if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.JellyBeanMr1)
                     {
-                        return (Settings.Global.GetInt(context.ContentResolver, Settings.Global.AutoTimeZone) != 0) ? Helper.SystemTimeZoneMode.Automatic : Helper.SystemTimeZoneMode.Manual;
+                        return (Settings.Global.GetInt(context.ContentResolver, Settings.Global.AutoTimeZone) != 0) ? PineCone.Helper.SystemTimeZoneMode.Auto : PineCone.Helper.SystemTimeZoneMode.Manual;
                     }
                     else
                     {
-                        return (Settings.System.GetInt(context.ContentResolver, Settings.System.AutoTimeZone) != 0) ? Helper.SystemTimeZoneMode.Automatic : Helper.SystemTimeZoneMode.Manual;
+                        return (Settings.System.GetInt(context.ContentResolver, Settings.System.AutoTimeZone) != 0) ? PineCone.Helper.SystemTimeZoneMode.Auto : PineCone.Helper.SystemTimeZoneMode.Manual;
                     }
                 }
                 else
                 {
-                    return Helper.SystemTimeZoneMode.Unknown;
+                    return PineCone.Helper.SystemTimeZoneMode.Unknown;
                 }
             }
         }
@@ -267,7 +267,7 @@ namespace PineCone.Droid
         //-----------------------------------------------
         //	Heap Information
         //-----------------------------------------------
-        public Helper.HeapInfo RAMInfo
+        public PineCone.Helper.HeapInfo RAMInfo
         {
             get
             {
@@ -289,7 +289,7 @@ namespace PineCone.Droid
 
                 // The VM heap figures are filled in even without a context, so only the system
                 // figures can be 0 from a collected context.
-                Helper.HeapInfo hi = new Helper.HeapInfo
+                PineCone.Helper.HeapInfo hi = new PineCone.Helper.HeapInfo
                 {
                     TotalVMHeap = Java.Lang.Runtime.GetRuntime().TotalMemory(),
                     FreeVMHeap = Java.Lang.Runtime.GetRuntime().FreeMemory(),
@@ -304,7 +304,7 @@ namespace PineCone.Droid
         //-----------------------------------------------
         //	Storage Information
         //-----------------------------------------------
-        public Helper.StorageInfo DiskInfo
+        public PineCone.Helper.StorageInfo DiskInfo
         {
             get
             {
@@ -312,7 +312,7 @@ namespace PineCone.Droid
                 // context is gone. The shared and removable fields are then left at their
                 // defaults.
                 string privateFolder = PreferencesMgrImpl.GetPrivateFolder();
-                Helper.StorageInfo si = new Helper.StorageInfo
+                PineCone.Helper.StorageInfo si = new PineCone.Helper.StorageInfo
                 {
                     FreePrivateSpace = GetFreeDiskSpace(privateFolder),
                     TotalPrivateSpace = GetTotalDiskSpace(privateFolder),
@@ -330,7 +330,7 @@ namespace PineCone.Droid
                     // that same volume and is left out, so it is not counted twice.
                     si.SharedRemovableMedia = AndroidUtilities.GetExternalStorages()
                         .Where(s => !sharedFolder.Contains(s.Value))
-                        .Select(s => new Helper.StorageInfo.RemovableStorageInfo
+                        .Select(s => new PineCone.Helper.StorageInfo.RemovableStorageInfo
                         {
                             Name = s.Key,
                             FreeSpace = GetFreeDiskSpace(s.Value),
@@ -346,11 +346,11 @@ namespace PineCone.Droid
         //-----------------------------------------------
         //	Language Information
         //-----------------------------------------------
-        public Helper.LocaleInfo LanguageInfo
+        public PineCone.Helper.LocaleInfo LanguageInfo
         {
             get
             {
-                Helper.LocaleInfo info = new Helper.LocaleInfo
+                PineCone.Helper.LocaleInfo info = new PineCone.Helper.LocaleInfo
                 {
                     CountryCode = countryCode(),
                     Language = languageCode()
@@ -492,6 +492,28 @@ namespace PineCone.Droid
                 }
 
                 return deviceName;
+            }
+        }
+
+        //-----------------------------------------------
+        //	FirstInstallDateTime
+        //-----------------------------------------------
+        public string FirstInstallDateTime
+        {
+            get
+            {
+                string firstInstallDateTime = null;
+
+                var context = wContext.Target;
+                if (context != null)
+                {
+                    // The package manager gives milliseconds since the Unix epoch.
+                    long firstInstallTime = context.PackageManager.GetPackageInfo(context.PackageName, 0).FirstInstallTime;
+                    firstInstallDateTime = UnixTime.AddMilliseconds(firstInstallTime).ToLocalTime()
+                        .ToString(PineCone.Helper.Constants.DateFormatFirstInstallDateTime, System.Globalization.CultureInfo.InvariantCulture);
+                }
+
+                return firstInstallDateTime;
             }
         }
 

@@ -364,11 +364,11 @@ namespace PineCone.Droid
             {
                 var secretAnswerError = Validations.ValidateSecretAnswer(editSecretAnswer.EditTextView.Text);
                 string errorMessage = null;
-                if (secretAnswerError == SecretAnswerValition.Empty)
+                if (secretAnswerError == SecretAnswerValition.Blank)
                 {
                     errorMessage = ((Context)Owner).GetString(2131493127);
                 }
-                else if (secretAnswerError == SecretAnswerValition.Invalid)
+                else if (secretAnswerError == SecretAnswerValition.MaxLengthExceeded)
                 {
                     errorMessage = ((Context)Owner).GetString(2131493128);
                 }

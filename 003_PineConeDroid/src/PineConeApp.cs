@@ -14,7 +14,6 @@ using Android.Util;
 using PineCone.Interface;
 using Fabric;
 using PineCone.Helper;
-using PineCone.Droid.Sync;
 
 namespace PineCone.Droid
 {
@@ -312,12 +311,12 @@ namespace PineCone.Droid
 			string appVersion = string.IsNullOrEmpty(packageInfo.VersionName) ? GetString(Resource.String.beta) : packageInfo.VersionName;
 			DeviceData deviceData = new DeviceData(this.ApplicationContext);
 			DataProvider = new PineCone.Helper.DataProvider(
-				AppVersion: appVersion,
-				preferencesMgrImpl: PreferencesMgrImpl.CreateNew(this),
+				appVersion: appVersion,
+				prefsMgrImpl: PreferencesMgrImpl.CreateNew(this),
 				pushNotificationsMgrImpl: PushNotificationsMgrImpl.CreateNew(this),
-				networkReachability: new Reachability(this.ApplicationContext),
+				reachability: new Reachability(this.ApplicationContext),
 				deviceData: deviceData,
-				databaseConnectionImplFactory: new DatabaseConnectionImplFactory(),
+				dbConnectionFactory: new DatabaseConnectionImplFactory(),
 				timersFactory: new AndroidTimersFactory(this.ApplicationContext),
 				persistentSettings: new PineCone.Droid.Helper.PersistentSettings(this.ApplicationContext)
 			);

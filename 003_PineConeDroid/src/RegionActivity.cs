@@ -307,12 +307,12 @@ namespace PineCone.Droid
                         else if (data.Contains("#/FAQ"))
                         {
                             contentTitle = Resource.String.faq_screen_title;
-                            pageNameType = PageNameType.FAQ;
+                            pageNameType = PageNameType.FAQs;
                         }
                         else if (data.Contains("#/MembershipAgreement"))
                         {
                             contentTitle = Resource.String.ma_title;
-                            pageNameType = PageNameType.MembershipAgreeement;
+                            pageNameType = PageNameType.MembershipAgreement;
                         }
                         else if (data.Contains("#/PrivacyPolicy"))
                         {
@@ -351,8 +351,8 @@ namespace PineCone.Droid
                     if (DataProvider.IsPanelistLogged)
                     {
                         // Both setup requirements are raised before the setup screen opens.
-                        DataProvider.PersistentSettings.SetBoolProperty(PineConeApp.PREFS_SETUP_SECURITY_QUESTION_REQUIRED, true);
-                        DataProvider.PersistentSettings.SetBoolProperty(PineConeApp.PREFS_SETUP_PHONE_NUMBER_REQUIRED, true);
+                        DataProvider.PersistentSettings.SetBoolProperty(PineCone.Helper.Constants.PrefsSetupSecurityQuestionRequired, true);
+                        DataProvider.PersistentSettings.SetBoolProperty(PineCone.Helper.Constants.PrefsSetupPhoneNumberRequired, true);
                         next = new Intent(this, typeof(SetupSecurityQuestionActivity));
 
                     }

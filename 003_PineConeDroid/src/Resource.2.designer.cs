@@ -1458,6 +1458,12 @@ namespace PineCone.Droid
 			// aapt resource value: 0x7f0501e0
 			public const int tooltip_y_offset_touch = 2131034592;
 			
+			// aapt resource value: 0x7f0501e1
+			public const int alert_dialog_button_text_size = 2131034593;
+			
+			// aapt resource value: 0x7f0501e2
+			public const int alert_dialog_button_text_size_negative = 2131034594;
+			
 			static Dimension()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

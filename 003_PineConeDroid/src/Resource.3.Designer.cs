@@ -683,6 +683,12 @@ namespace PineCone.Droid {
 
 			/// <summary>Drawable resource</summary>
 			public const int web_errors_dialog_shadow = 2131099874;
+
+			/// <summary>Drawable resource</summary>
+			public const int signup_err_shape = 2131099875;
+
+			/// <summary>Drawable resource</summary>
+			public const int signup_normal_shape = 2131099876;
 			
 			static Drawable() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

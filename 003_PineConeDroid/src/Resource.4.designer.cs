@@ -4,7 +4,6 @@ namespace PineCone.Droid {
 	
 	
 	/// <summary>Souldn't be used directly in your code because ResourceIdManager manages underlying values.</summary>
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "1.0.0.0")]
 	public partial class Resource {
 		public partial class Id {
 			// aapt resource value: 0x7f070006
@@ -1384,6 +1383,45 @@ namespace PineCone.Droid {
 			// aapt resource value: 0x7f0701ca
 			public const int yesButton = 2131165642;
 			
+			// aapt resource value: 0x7f0701cb
+			public const int content_root = 2131165643;
+			
+			// aapt resource value: 0x7f0701cc
+			public const int editContainer = 2131165644;
+			
+			// aapt resource value: 0x7f0701cd
+			public const int edit_questionsTitledSpinner = 2131165645;
+			
+			// aapt resource value: 0x7f0701ce
+			public const int edit_secretAnswerTitledEditText = 2131165646;
+			
+			// aapt resource value: 0x7f0701cf
+			public const int error_message_view = 2131165647;
+			
+			// aapt resource value: 0x7f0701d0
+			public const int item_title = 2131165648;
+			
+			// aapt resource value: 0x7f0701d1
+			public const int readonlyContainer = 2131165649;
+			
+			// aapt resource value: 0x7f0701d2
+			public const int readonly_secretAnswerTitledEditText = 2131165650;
+			
+			// aapt resource value: 0x7f0701d3
+			public const int regionDropDown = 2131165651;
+			
+			// aapt resource value: 0x7f0701d4
+			public const int saveUpdateButton = 2131165652;
+			
+			// aapt resource value: 0x7f0701d5
+			public const int showAnswerTextView = 2131165653;
+			
+			// aapt resource value: 0x7f0701d6
+			public const int success_message_view = 2131165654;
+			
+			// aapt resource value: 0x7f0701d7
+			public const int tvSignUpSpinnerListItem = 2131165655;
+			
 			static Id()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -1858,6 +1896,27 @@ namespace PineCone.Droid {
 			
 			// aapt resource value: 0x7f09008d
 			public const int YesNoDialog = 2131296397;
+			
+			// aapt resource value: 0x7f09008e
+			public const int ActivityRegion = 2131296398;
+			
+			// aapt resource value: 0x7f09008f
+			public const int ActivitySetupSecurityQuestion = 2131296399;
+			
+			// aapt resource value: 0x7f090090
+			public const int SignUpSpinnerListItem = 2131296400;
+			
+			// aapt resource value: 0x7f090091
+			public const int SignUpSpinnerViewGroup = 2131296401;
+			
+			// aapt resource value: 0x7f090092
+			public const int drop_down_menu_simple_dropdown_item = 2131296402;
+			
+			// aapt resource value: 0x7f090093
+			public const int drop_down_menu_simple_item = 2131296403;
+			
+			// aapt resource value: 0x7f090094
+			public const int myprofile_security_question = 2131296404;
 			
 			static Layout() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

@@ -790,6 +790,28 @@ namespace PineCone.Droid
 			
 			public const int validate_security_question_title = 2131493253;
 			
+			public const int about_title = 2131493254;
+			
+			public const int beta = 2131493255;
+			
+			public const int faq_screen_title = 2131493256;
+			
+			public const int local_alert_content = 2131493257;
+			
+			public const int ma_title = 2131493258;
+			
+			public const int no = 2131493259;
+			
+			public const int pp_title = 2131493260;
+			
+			public const int select = 2131493261;
+			
+			public const int select_region = 2131493262;
+			
+			public const int sn_title = 2131493263;
+			
+			public const int yes = 2131493264;
+			
 			static String()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

@@ -8,6 +8,50 @@ namespace PineCone.Droid
 		public partial class Styleable
 		{
 			
+			public static int[] ActionBar;
+			public static int[] ActionBarLayout;
+			public static int[] ActionMenuItemView;
+			public static int[] ActionMenuView;
+			public static int[] ActionMode;
+			public static int[] ActivityChooserView;
+			public static int[] AlertDialog;
+			public static int[] AppCompatImageView;
+			public static int[] AppCompatSeekBar;
+			public static int[] AppCompatTextHelper;
+			public static int[] AppCompatTextView;
+			public static int[] AppCompatTheme;
+			public static int[] ButtonBarLayout;
+			public static int[] ColorStateListItem;
+			public static int[] CompoundButton;
+			public static int[] CustomInputView;
+			public static int[] DrawerArrowToggle;
+			public static int[] FontFamily;
+			public static int[] FontFamilyFont;
+			public static int[] sellelioFlowLayout;
+			public static int[] LinearLayoutCompat;
+			public static int[] LinearLayoutCompat_Layout;
+			public static int[] ListPopupWindow;
+			public static int[] LoadingImageView;
+			public static int[] MenuGroup;
+			public static int[] MenuItem;
+			public static int[] MenuView;
+			public static int[] PopupWindow;
+			public static int[] PopupWindowBackgroundState;
+			public static int[] PresetRadioGroup;
+			public static int[] RecycleListView;
+			public static int[] RecyclerView;
+			public static int[] SearchView;
+			public static int[] SignInButton;
+			public static int[] Spinner;
+			public static int[] SwitchCompat;
+			public static int[] TextAppearance;
+			public static int[] TitledDateView;
+			public static int[] TitledInputView;
+			public static int[] Toolbar;
+			public static int[] View;
+			public static int[] ViewBackgroundHelper;
+			public static int[] ViewStubCompat;
+			
 			static Styleable()
 			{
 				ActionBar = new int[] {

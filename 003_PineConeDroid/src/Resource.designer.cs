@@ -572,6 +572,12 @@ namespace PineCone.Droid
 			// aapt resource value: 0x7f0400bb
 			public const int white_opacity_90 = 2130968763;
 			
+			// aapt resource value: 0x7f0400bc
+			public const int accent_green_pale = 2130968764;
+			
+			// aapt resource value: 0x7f0400bd
+			public const int cactus = 2130968765;
+			
 			static Color()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

@@ -76,11 +76,11 @@ namespace PineCone.Droid
         {
             HideLoading();
 
-            if (status == DataTransmissionStatus.Ok)
+            if (status == DataTransmissionStatus.Success)
             {
                 // The requirement flag is cleared only on success, and before the next screen is
                 // chosen. After a failure it stays set.
-                DataProvider.PersistentSettings.SetBoolProperty(PineConeApp.PREFS_SETUP_SECURITY_QUESTION_REQUIRED, false);
+                DataProvider.PersistentSettings.SetBoolProperty(PineCone.Helper.Constants.PrefsSetupSecurityQuestionRequired, false);
 
                 Intent next = PrepareNextActivityAfterLogin(Intent, null, null);
 
