@@ -7,6 +7,9 @@ using PineCone.SQLite;
 using StandIn;
 using Xunit;
 
+// The app, the stand-in's host and PINECONE_HOST_URI are one per process: tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace PineCone.Tests
 {
     /// <summary>Test classes that start the device share this collection: one app runs at a time.</summary>
