@@ -46,14 +46,19 @@ namespace PineCone.Droid
         }
 
         /// <summary>
-        /// The screen a member sees after signing in, by the flags the sign-in stored: a forced
-        /// password reset first, then a security question to set, then a phone number to set, else
-        /// home. The extras of the given intent are carried on.
+        /// The screen a member sees after signing in, by the flags the sign-in stored: the security
+        /// question the server asks (given the user id and password to sign in again with the
+        /// answer) first, then a forced password reset, then a security question to set, then a
+        /// phone number to set, else home. The extras of the given intent are carried on.
         /// </summary>
         public Intent PrepareNextActivityAfterLogin(Intent intent, string userId, string password)
         {
             Type nextActivity;
-            if (DataProvider.IsForcedResetPasswordRequired)
+            if (DataProvider.IsValidateSecurityQuestionRequired)
+            {
+                nextActivity = typeof(ValidateSecurityQuestionActivity);
+            }
+            else if (DataProvider.IsForcedResetPasswordRequired)
             {
                 nextActivity = typeof(ResetPasswordActivity);
             }
@@ -78,6 +83,10 @@ namespace PineCone.Droid
             if (nextActivity == typeof(ResetPasswordActivity))
             {
                 next.PutExtra(ResetPasswordActivity.ExtraPasswordResetType, (int)ResetPasswordActivity.PasswordResetType.ForceReset);
+            }
+            if (nextActivity == typeof(ValidateSecurityQuestionActivity))
+            {
+                next.PutExtra(ValidateSecurityQuestionActivity.ExtraUserId, userId).PutExtra(ValidateSecurityQuestionActivity.ExtraPassword, password);
             }
 
             return next;

@@ -33,6 +33,7 @@ namespace PineCone.Droid
         TitledSpinner regionDropDown;
         HideFirstElementSpinnerAdapter RegionAdapter;
         Intent sourceIntent;
+        bool linkRouted;
 
         protected override void OnCreate(Bundle savedInstanceState)
         {
@@ -56,6 +57,7 @@ namespace PineCone.Droid
             base.OnNewIntent(intent);
             sourceIntent = intent;
             StartNexActivity(sourceIntent);
+            linkRouted = true;
         }
 
         private void InitializeViews()
@@ -205,13 +207,15 @@ namespace PineCone.Droid
             base.OnResume();
 
             // This runs on every resume, including the first one after OnCreate. Once a region is
-            // saved, the picker is skipped and the app goes to the splash screen.
+            // saved, the picker is skipped and the app goes to the splash screen, unless this resume
+            // follows OnNewIntent: then the link's screen, already started, stays on top.
             string strValue = PineConeApp.Database(false).ExecuteScalar<string>("SELECT RegionCode FROM Region WHERE RegionID='REG'");
 
-            if (!string.IsNullOrEmpty(strValue))
+            if (!string.IsNullOrEmpty(strValue) && !linkRouted)
             {
                 this.StartActivity(new Intent(this, typeof(SplashActivity)));
             }
+            linkRouted = false;
 
         }
         /// <summary>

@@ -1422,6 +1422,45 @@ namespace PineCone.Droid {
 			// aapt resource value: 0x7f0701d7
 			public const int tvSignUpSpinnerListItem = 2131165655;
 			
+			// aapt resource value: 0x7f0701d8
+			public const int aboutButton = 2131165656;
+			
+			// aapt resource value: 0x7f0701d9
+			public const int chatButton = 2131165657;
+			
+			// aapt resource value: 0x7f0701da
+			public const int contactUsButton = 2131165658;
+			
+			// aapt resource value: 0x7f0701db
+			public const int faqButton = 2131165659;
+			
+			// aapt resource value: 0x7f0701dc
+			public const int forgotButton = 2131165660;
+			
+			// aapt resource value: 0x7f0701dd
+			public const int membershipAgreementButton = 2131165661;
+			
+			// aapt resource value: 0x7f0701de
+			public const int privacyPolicyButton = 2131165662;
+			
+			// aapt resource value: 0x7f0701df
+			public const int profileButton = 2131165663;
+			
+			// aapt resource value: 0x7f0701e0
+			public const int recentActivitiesButton = 2131165664;
+			
+			// aapt resource value: 0x7f0701e1
+			public const int redeemButton = 2131165665;
+			
+			// aapt resource value: 0x7f0701e2
+			public const int securityNoticeButton = 2131165666;
+			
+			// aapt resource value: 0x7f0701e3
+			public const int signOutButton = 2131165667;
+			
+			// aapt resource value: 0x7f0701e4
+			public const int surveysButton = 2131165668;
+			
 			static Id()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -1917,6 +1956,9 @@ namespace PineCone.Droid {
 			
 			// aapt resource value: 0x7f090094
 			public const int myprofile_security_question = 2131296404;
+			
+			// aapt resource value: 0x7f090095
+			public const int ActivityValidateSecurityQuestion = 2131296405;
 			
 			static Layout() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

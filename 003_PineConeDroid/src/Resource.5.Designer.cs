@@ -812,6 +812,16 @@ namespace PineCone.Droid
 			
 			public const int yes = 2131493264;
 			
+			public const int chat = 2131493265;
+			
+			public const int hide = 2131493266;
+			
+			public const int home_points_format = 2131493267;
+			
+			public const int provide_answer_error_message = 2131493268;
+			
+			public const int show = 2131493269;
+			
 			static String()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

@@ -1,10 +1,14 @@
 using Android.App;
+using Android.Content;
 using Android.OS;
+using PineCone.Service;
 
 namespace PineCone.Droid
 {
     /// <summary>
-    /// Start-up screen shown once a region is chosen.
+    /// Start-up screen shown once a region is chosen: loads the panel, admin values and security
+    /// questions, then checks a signed-in member's session before the screen after sign-in;
+    /// anyone else goes to sign-in.
     /// </summary>
     [Activity]
     public class SplashActivity : BaseActivity
@@ -14,6 +18,24 @@ namespace PineCone.Droid
             base.OnCreate(savedInstanceState);
 
             SetContentView(Resource.Layout.SplashScreen);
+            StartWebOpeartion(DataTransmissionOperation.GetOnLoadApis, () => DataProvider.WebService.GetOnLoadApisRequest());
+        }
+
+        protected override void OperationFinishedAction(DataTransmissionResult result)
+        {
+            if (result.Status != DataTransmissionStatus.Success)
+            {
+                base.OperationFinishedAction(result);
+            }
+            else if (result.OperationType == DataTransmissionOperation.GetOnLoadApis && DataProvider.IsPanelistLogged)
+            {
+                StartWebOpeartion(DataTransmissionOperation.ValidateSession, () => DataProvider.WebService.ValidateSessionRequest());
+            }
+            else
+            {
+                StartActivity(DataProvider.IsPanelistLogged ? PrepareNextActivityAfterLogin(Intent, null, null) : new Intent(this, typeof(LoginActivity)));
+                Finish();
+            }
         }
     }
 }

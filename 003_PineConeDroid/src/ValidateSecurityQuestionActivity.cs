@@ -102,7 +102,7 @@ namespace PineCone.Droid
         {
             DataTransmissionOperation operation = result.OperationType;
 
-            if (operation == DataTransmissionOperation.ValidateSecurityQuestion)
+            if (operation == DataTransmissionOperation.Login)
             {
                 OnValidateSecurityQuestionFinishAction(result.Status, result.Code, result.Message);
             }
@@ -140,7 +140,7 @@ namespace PineCone.Droid
         {
             HideLoading();
 
-            if (status == DataTransmissionStatus.Ok)
+            if (status == DataTransmissionStatus.Success)
             {
                 // Finish after starting the next screen, so Back cannot return to this one.
                 Intent next = PrepareNextActivityAfterLogin(Intent, null, null);
@@ -159,16 +159,16 @@ namespace PineCone.Droid
         {
             var validationResult = Validations.ValidateSecretAnswer(securityQuestion.EditTextView.Text);
 
-            // Results other than Ok and Empty leave the screen unchanged.
+            // Results other than Success and Blank leave the screen unchanged.
             switch (validationResult)
             {
-                case SecretAnswerValition.Ok:
+                case SecretAnswerValition.Success:
                     this.FirebaseAnalyticsManager.LogEventActionClick(this, "ValidateSecurityQuestion");
 
                     ShowLoading();
                     // The answer is checked by repeating the login request with the answer
                     // attached. The outcome arrives in OperationFinishedAction.
-                    StartWebOpeartion(DataTransmissionOperation.ValidateSecurityQuestion, () =>
+                    StartWebOpeartion(DataTransmissionOperation.Login, () =>
                     {
                         IWebMethodsService webService = DataProvider.WebService;
                         string userId = this.userId;
@@ -180,7 +180,7 @@ namespace PineCone.Droid
                     });
 
                     break;
-                case SecretAnswerValition.Empty:
+                case SecretAnswerValition.Blank:
                     ShowErrorText(GetString(Resource.String.provide_answer_error_message));
                     break;
             }

@@ -3,6 +3,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using PineCone.Server;
 using PineCone.SQLite;
 using StandIn;
 using Xunit;
@@ -22,9 +23,17 @@ namespace PineCone.Tests
         private readonly string data = Path.Combine(Path.GetTempPath(), "pinecone-device-" + Guid.NewGuid().ToString("N"));
         private readonly Device device = new Device();
 
+        public AppStartTests()
+        {
+            // Nothing listens there: the splash stays (with its web-error dialog), and no request
+            // leaves this machine.
+            Environment.SetEnvironmentVariable("PINECONE_HOST_URI", $"http://127.0.0.1:{BackendServer.FreePort()}/gpmspesvc/");
+        }
+
         public void Dispose()
         {
             device.Stop();
+            Environment.SetEnvironmentVariable("PINECONE_HOST_URI", null);
             Directory.Delete(data, true);
         }
 
