@@ -9,7 +9,6 @@ using PineCone.Helper;
 using PineCone.Interface;
 using PineCone.Server;
 using PineCone.Service;
-using PineCone.SQLite;
 using Xunit;
 
 namespace PineCone.Tests
@@ -23,13 +22,14 @@ namespace PineCone.Tests
     {
         private readonly BackendServer server = new BackendServer { Print = _ => { } };
         private readonly DataProvider provider;
+        private readonly Preferences preferences = new Preferences();
 
         public WebServiceTests()
         {
             server.Start(BackendServer.FreePort());
             Environment.SetEnvironmentVariable("PINECONE_HOST_URI", server.BaseUri);
-            provider = new DataProvider("1.0", Blank<IPreferencesMgrImpl>(), Blank<IPushNotificationsMgrImpl>(),
-                Blank<INetworkReachability>(), Blank<IDeviceData>(), Blank<IDatabaseConnectionImplFactory>(),
+            provider = new DataProvider("1.0", preferences, Blank<IPushNotificationsMgrImpl>(),
+                Blank<INetworkReachability>(), Blank<IDeviceData>(), new PineCone.Droid.DatabaseConnectionImplFactory(),
                 Blank<ITimersFactory>(), new Settings());
             Assert.Equal(DataTransmissionStatus.Success, Run(s => s.GetOnLoadApisRequest()).Status);
         }
@@ -37,6 +37,7 @@ namespace PineCone.Tests
         public void Dispose()
         {
             provider.Dispose();
+            System.IO.File.Delete(preferences.LogDatabasePath);
             server.Stop();
             Environment.SetEnvironmentVariable("PINECONE_HOST_URI", null);
         }
@@ -110,24 +111,25 @@ namespace PineCone.Tests
         private static T Blank<T>() => DispatchProxy.Create<T, BlankProxy>();
 
         /// <summary>A device with nothing attached: every member answers a blank value: true flags
-        /// (reachable network, opened log database), SQL that runs and returns no rows, blank
-        /// interfaces and data objects. The log database is not what these tests are about.</summary>
+        /// (reachable network), blank interfaces and data objects.</summary>
         public class BlankProxy : DispatchProxy
         {
             protected override object Invoke(MethodInfo method, object[] args)
             {
                 var type = method.ReturnType;
                 if (type == typeof(void) || type == typeof(string)) return null;
-                if (method.Name == "get_ColumnCount") // the one select run here: PRAGMA table_info's six columns
-                    return 6;
                 if (type == typeof(bool)) return true;
-                if (type == typeof(SQLite3Defines.SQLite3Result))
-                    return method.Name == "Step" ? SQLite3Defines.SQLite3Result.Done : SQLite3Defines.SQLite3Result.Ok;
                 if (type.IsInterface)
                     return typeof(WebServiceTests).GetMethod(nameof(Blank), BindingFlags.NonPublic | BindingFlags.Static)
                         .MakeGenericMethod(type).Invoke(null, null);
                 return type.IsValueType || type.GetConstructor(Type.EmptyTypes) != null ? Activator.CreateInstance(type) : null;
             }
+        }
+
+        /// <summary>The log database in a folder of its own.</summary>
+        private class Preferences : IPreferencesMgrImpl
+        {
+            public string LogDatabasePath { get; } = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "pinecone-log-" + Guid.NewGuid().ToString("N") + ".db");
         }
 
         /// <summary>IPersistentSettings as a dictionary.</summary>
