@@ -160,6 +160,11 @@ namespace PineCone.Droid
 
 			FirebaseAnalyticsManager = new FirebaseAnalyticsManager(context);
 
+			if (Constants.IsSelleLioEnabled)
+			{
+				InitializeSelleLioManager();
+			}
+
 			// Removing before adding keeps exactly one subscription if OnCreate runs again on the
 			// same provider.
 			DataProvider.DatabaseCorrupted -= DatabaseCorruptedHandler;
@@ -322,6 +327,12 @@ namespace PineCone.Droid
 			);
 		}
 
+		private void InitializeSelleLioManager()
+		{
+			SelleLioManager = new SelleLioManager(DataProvider, context);
+			SelleLioManager.RegisterReceiver();
+		}
+
 		private void DatabaseCorruptedHandler(string message)
 		{
 			// Corruption is reported only when a screen is known; the weak reference may still
@@ -375,6 +386,11 @@ namespace PineCone.Droid
 					Utilities.ConsoleLog("App goes to Foreground");
 					DataProvider.LogEventHelper.LogForeground();
 					FirebaseAnalyticsManager.LogEvent(activity, "application_state", "Foreground");
+					if (DataProvider.IsPanelistLogged)
+					{
+						StartService(new Intent(this, typeof(PineconeService)).SetAction(PineconeService.ActionSyncLogsData));
+						SelleLioManager?.InitializeUser();
+					}
 				}
 			}
 		}

@@ -24,7 +24,7 @@ namespace PineCone.Droid
     [IntentFilter(new[] {
         ActionSyncLogsData, ActionLogTimeChange, ActionLogTimeZoneChange, ActionCancelSyncLogsData
     })]
-    public class PineconeService : Service
+    public class PineconeService : Android.App.Service
     {
 		public const string ActionBind                  = "com.example.panelapp.PineconeService.ACTION_BIND";
         public const string ActionSyncLogsData          = "com.example.panelapp.PineconeService.ACTION_SYNC_LOGS_DATA";
@@ -110,7 +110,7 @@ namespace PineCone.Droid
                     {
                         // The guid returned through out is the one OnTimeChangeLogged waits for; a
                         // later event overwrites it, so only the latest callback clears the bit.
-                        DataProvider.LogEventHelper.LogSingleDeviceEvent(SQLite.LogDatabase.DeviceLogEvent.TimeChange,
+                        DataProvider.LogEventHelper.LogSingleDeviceEvent(PineCone.SQLite.LogDatabase.DeviceLogEvent.SystemTimeChanged,
                             (Guid guid, Guid? logId) => WeakRefAction<PineconeService>(thiz, svc => svc.OnTimeChangeLogged(guid)),
                             out logTimeChangeGuid, shiftVal);
                     }
@@ -257,7 +257,7 @@ namespace PineCone.Droid
         private void RunOnUiThread(Action action)
            => handler.Post(action);
 
-        public class PineconeBinder : Binder
+        public class PineconeBinder : Android.OS.Binder
         {
             private PineconeWeakReference<PineconeService> wService;
 

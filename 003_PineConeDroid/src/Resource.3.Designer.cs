@@ -689,6 +689,9 @@ namespace PineCone.Droid {
 
 			/// <summary>Drawable resource</summary>
 			public const int signup_normal_shape = 2131099876;
+
+			/// <summary>Drawable resource</summary>
+			public const int cool_notification = 2131099912;
 			
 			static Drawable() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

@@ -822,6 +822,8 @@ namespace PineCone.Droid
 			
 			public const int show = 2131493269;
 			
+			public const int app_title = 2131493568;
+			
 			static String()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

@@ -49,7 +49,7 @@ namespace PineCone.Droid
 					string json = string.Format("{{ \"Shift\":\"{0}\", \"AppRunning\":\"{1}\", \"TimeMode\":\"{2}\", \"TimeZoneMode\":\"{3}\" }}",
 						sShift, sUptime, dd.TimeMode.GetStringAttributeValue(), dd.TimeZoneMode.GetStringAttributeValue());
 
-					((PineConeApp)context.ApplicationContext).DataProvider?.LogEventHelper?.LogSingleDeviceEvent(SQLite.LogDatabase.DeviceLogEvent.TimeChange, json);
+					((PineConeApp)context.ApplicationContext).DataProvider?.LogEventHelper?.LogSingleDeviceEvent(PineCone.SQLite.LogDatabase.DeviceLogEvent.SystemTimeChanged, json);
 				}
 			}
 			else if (Intent.ActionTimezoneChanged.Equals(intent.Action))

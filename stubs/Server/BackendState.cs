@@ -43,6 +43,8 @@ namespace PineCone.Server
 
         [JsonIgnore] public Dictionary<string, Session> Sessions = new Dictionary<string, Session>();
         [JsonIgnore] public List<Mail> Outbox = new List<Mail>();
+        /// <summary>The log batches the app uploaded (eventlogging), in order.</summary>
+        [JsonIgnore] public List<EventLoggingRequest> EventLogBatches = new List<EventLoggingRequest>();
 
         public static BackendState Load(string path)
         {

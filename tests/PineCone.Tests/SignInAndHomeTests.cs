@@ -18,9 +18,9 @@ namespace PineCone.Tests
     {
         private const string Link = "https://" + Constants.DeeplinkHost + "/#/";
 
-        private readonly string data = Path.Combine(Path.GetTempPath(), "pinecone-device-" + Guid.NewGuid().ToString("N"));
-        private readonly Device device = new Device();
-        private readonly BackendServer server = new BackendServer { Print = _ => { } };
+        internal readonly string data = Path.Combine(Path.GetTempPath(), "pinecone-device-" + Guid.NewGuid().ToString("N"));
+        internal readonly Device device = new Device();
+        internal readonly BackendServer server = new BackendServer { Print = _ => { } };
 
         public SignInAndHomeTests()
         {
@@ -39,7 +39,7 @@ namespace PineCone.Tests
         private Member Member(string userId) => server.State.Members.Single(m => m.UserId == userId);
 
         /// <summary>A clean phone on which United States is picked; the splash then moves on.</summary>
-        private string PickRegion()
+        internal string PickRegion()
         {
             device.Start(data, reset: true);
             device.Select("regionDropDown", 1);
@@ -53,7 +53,7 @@ namespace PineCone.Tests
             return device.Click(id);
         }
 
-        private string SignIn(string userId, string password)
+        internal string SignIn(string userId, string password)
         {
             device.Clear("userIdEditText");
             device.Type("userIdEditText", userId);
