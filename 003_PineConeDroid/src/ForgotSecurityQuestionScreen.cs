@@ -32,7 +32,7 @@ namespace PineCone.Droid
 				// than an empty list.
 				List<QuestionDetail> questionDetails = null;
 
-				List<string> questionDetailJSONs = Activity.DataProvider.PersistentSettings.GetStringSetProperty(PineCone.Constants.PREFS_SECURITY_QUESTIONS_LIST);
+				List<string> questionDetailJSONs = Activity.DataProvider.PersistentSettings.GetStringSetProperty(PineCone.Helper.Constants.PrefsSecurityQuestionsList);
 				if (questionDetailJSONs != null && questionDetailJSONs.Any())
 				{
 					// Each string in the stored set is one JSON-serialised QuestionDetail; a
@@ -93,10 +93,10 @@ namespace PineCone.Droid
 				return;
 			}
 
-			Activity.FirebaseAnalyticsManager.LogEventActionClick(Activity, FirebaseConstants.ForgotPasswordBySecurityQuestion);
+			Activity.FirebaseAnalyticsManager.LogEventActionClick(Activity, PineCone.Helper.Constants.ActionForgotPasswordBySecurityQuestion);
 
 			Activity.ShowLoading();
-			Activity.StartWebOpeartion(DataTransmissionOperation.ForgotPasswordViaSecurityQuestionsOperation, () =>
+			Activity.StartWebOpeartion(DataTransmissionOperation.ForgotPasswordViaSecurityQuestions, () =>
 			{
 				// Runs when the operation starts and reads the answer text at that point; the
 				// question id is taken from the same first entry that supplied the displayed
@@ -135,7 +135,7 @@ namespace PineCone.Droid
         {
 			var operationType = result.OperationType;
 			// Results for other operation types are ignored by this screen.
-			if (operationType == DataTransmissionOperation.ForgotPasswordViaSecurityQuestionsOperation)
+			if (operationType == DataTransmissionOperation.ForgotPasswordViaSecurityQuestions)
 			{
 				OnForgotPasswordViaSecurityQuestionsFinishAction(result.Status, result.Code, result.Message);
 			}
@@ -149,7 +149,7 @@ namespace PineCone.Droid
 		{
 			Activity.HideLoading();
 
-			if (status == DataTransmissionStatus.Successful)
+			if (status == DataTransmissionStatus.Success)
 			{
 				emailIsSentScreen.DescriptionText = Activity.GetString(Resource.String.forgot_description_2);
 				emailIsSentScreen.OnResume(this);

@@ -55,7 +55,7 @@ namespace PineCone.Droid
 
 				// The field text is read when the request body runs, not when the button is
 				// clicked.
-				Activity.StartWebOpeartion(DataTransmissionOperation.ValidateUserName, () =>
+				Activity.StartWebOpeartion(DataTransmissionOperation.ValidateUser, () =>
 				{
 					Activity.DataProvider.WebService.ValidateUserNameRequest(userIdEditText.EditTextView.Text);
 				});
@@ -66,7 +66,7 @@ namespace PineCone.Droid
 		{
 			var operationType = result.OperationType;
 
-			if (operationType == DataTransmissionOperation.ValidateUserName)
+			if (operationType == DataTransmissionOperation.ValidateUser)
 			{
 				this.OnValidateUserFinishAction(result.Status, result.Code, result.Message);
 			}

@@ -1461,6 +1461,33 @@ namespace PineCone.Droid {
 			// aapt resource value: 0x7f0701e4
 			public const int surveysButton = 2131165668;
 			
+			// aapt resource value: 0x7f070200
+			public const int answerTextView = 2131165696;
+			
+			// aapt resource value: 0x7f070201
+			public const int showHideTextView = 2131165697;
+			
+			// aapt resource value: 0x7f070202
+			public const int forgot_user_email_is_sent_screen_back_button = 2131165698;
+			
+			// aapt resource value: 0x7f070203
+			public const int forgot_user_email_is_sent_screen_email_description_text = 2131165699;
+			
+			// aapt resource value: 0x7f070204
+			public const int forgot_user_email_validation_activity_email_address_edit_text = 2131165700;
+			
+			// aapt resource value: 0x7f070205
+			public const int forgot_user_email_validation_activity_error_screen_back_button = 2131165701;
+			
+			// aapt resource value: 0x7f070206
+			public const int forgot_user_email_validation_activity_error_textview = 2131165702;
+			
+			// aapt resource value: 0x7f070207
+			public const int forgot_user_email_validation_activity_next_button = 2131165703;
+			
+			// aapt resource value: 0x7f070208
+			public const int forgot_user_id_verification_screen_user_id_edit_text = 2131165704;
+			
 			static Id()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

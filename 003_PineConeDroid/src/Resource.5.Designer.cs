@@ -822,6 +822,20 @@ namespace PineCone.Droid
 			
 			public const int show = 2131493269;
 			
+			public const int error_field_security_answer_required = 2131493280;
+			
+			public const int error_invalid_email = 2131493281;
+			
+			public const int forgot_description_2 = 2131493282;
+			
+			public const int forgot_user_email_validation_email_is_sent_description = 2131493283;
+			
+			public const int register_hide = 2131493284;
+			
+			public const int register_show = 2131493285;
+			
+			public const int user_details_page_mandatory_fields_error = 2131493286;
+			
 			static String()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

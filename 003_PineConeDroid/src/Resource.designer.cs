@@ -578,6 +578,9 @@ namespace PineCone.Droid
 			// aapt resource value: 0x7f0400bd
 			public const int cactus = 2130968765;
 			
+			// aapt resource value: 0x7f0400c0
+			public const int pineConePink = 2130968768;
+			
 			static Color()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

@@ -17,6 +17,12 @@ namespace PineCone.Server
         public int Points;
         /// <summary>Newest first.</summary>
         public List<RecentActivityData> RecentActivity = new List<RecentActivityData>();
+        /// <summary>yyyy-MM-dd; the forgot-password check compares year and month.</summary>
+        public string DateOfBirth;
+        /// <summary>The code last sent to the phone in the forgot-password flow, until it is used.</summary>
+        public string SecurityCode;
+        /// <summary>The token of the reset link last e-mailed by the forgot-password flow.</summary>
+        public string ResetPwdToken;
     }
 
     public class Session
