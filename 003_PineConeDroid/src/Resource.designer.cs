@@ -580,6 +580,8 @@ namespace PineCone.Droid
 			
 			// aapt resource value: 0x7f0400d8
 			public const int colorPrimary = 2130968792;
+			// aapt resource value: 0x7f0400c0
+			public const int pineConePink = 2130968768;
 			
 			static Color()
 			{

@@ -19,6 +19,7 @@ namespace PineCone.Server
             Map<RewardPointsInfoRequest, RewardPointsInfoRequestWrapper, RewardPointsInfoResponse, RewardPointsInfoResponseWrapper>("reward/pointinfo", RewardPointInfo);
             Map<RecentActivitiesRequest, RecentActivitiesRequestWrapper, RecentActivitiesResponse, RecentActivitieseResponseWrapper>("survey/recentactivity", RecentActivity);
             MapBackgroundRoutes();
+            MapForgotRoutes();
         }
 
         private GetPanelResponse GetPanel(GetPanelRequest r)

@@ -36,7 +36,7 @@ namespace PineCone.Tests
             Directory.Delete(data, true);
         }
 
-        private Member Member(string userId) => server.State.Members.Single(m => m.UserId == userId);
+        internal Member Member(string userId) => server.State.Members.Single(m => m.UserId == userId);
 
         /// <summary>A clean phone on which United States is picked; the splash then moves on.</summary>
         internal string PickRegion()
@@ -47,7 +47,7 @@ namespace PineCone.Tests
         }
 
         /// <summary>The app drops a second tap of a button within a second (PineConeApp.BlockingAction).</summary>
-        private string TapAgain(string id)
+        internal string TapAgain(string id)
         {
             Thread.Sleep(1100);
             return device.Click(id);
