@@ -39,8 +39,8 @@ namespace PineCone.Droid
             OnClick(Resource.Id.privacyPolicyButton, () => ContentPage(Resource.String.pp_title, PageNameType.PrivacyPolicy));
             OnClick(Resource.Id.securityNoticeButton, () => ContentPage(Resource.String.sn_title, PageNameType.SecurityNotice));
             OnClick(Resource.Id.unsubscribeButton, () => new Intent(this, typeof(UnsubscribeActivity)));
-            // WebViewActivity has no redeem mode yet: the rewards page is given its title only.
-            OnClick(Resource.Id.redeemButton, () => new Intent(this, typeof(WebViewActivity)).PutExtra(ExtraActionBarTitle, GetString(Resource.String.drawer_menu_item_rewards)));
+            OnClick(Resource.Id.redeemButton, () => new Intent(this, typeof(WebViewActivity)).PutExtra(ExtraActionBarTitle, GetString(Resource.String.drawer_menu_item_rewards))
+                .PutExtra(WebViewActivity.ExtraWebViewSpecificOption, (int)WebViewActivity.LaunchMode.Redeem));
             SubscribeBlockingClick(FindViewById(Resource.Id.chatButton), (sender, e) => SelleLioManager.ShowConversations());
             SubscribeBlockingClick(FindViewById(Resource.Id.signOutButton), (sender, e) =>
             {

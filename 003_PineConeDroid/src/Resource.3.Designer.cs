@@ -689,6 +689,9 @@ namespace PineCone.Droid {
 
 			/// <summary>Drawable resource</summary>
 			public const int signup_normal_shape = 2131099876;
+
+			/// <summary>Drawable resource</summary>
+			public const int divider_rect_light_gray = 2131099904;
 			
 			static Drawable() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

@@ -1461,6 +1461,54 @@ namespace PineCone.Droid {
 			// aapt resource value: 0x7f0701e4
 			public const int surveysButton = 2131165668;
 			
+			// aapt resource value: 0x7f0702c0
+			public const int survey_title = 2131165888;
+			
+			// aapt resource value: 0x7f0702c1
+			public const int survey_start_button = 2131165889;
+			
+			// aapt resource value: 0x7f0702c2
+			public const int recycler_view = 2131165890;
+			
+			// aapt resource value: 0x7f0702c3
+			public const int no_data_text_view = 2131165891;
+			
+			// aapt resource value: 0x7f0702c4
+			public const int search_edit_text = 2131165892;
+			
+			// aapt resource value: 0x7f0702c5
+			public const int search_layout = 2131165893;
+			
+			// aapt resource value: 0x7f0702c6
+			public const int search_icon_button = 2131165894;
+			
+			// aapt resource value: 0x7f0702c7
+			public const int item_study_id = 2131165895;
+			
+			// aapt resource value: 0x7f0702c8
+			public const int item_upload_date = 2131165896;
+			
+			// aapt resource value: 0x7f0702c9
+			public const int item_completion_date = 2131165897;
+			
+			// aapt resource value: 0x7f0702ca
+			public const int item_points_earned = 2131165898;
+			
+			// aapt resource value: 0x7f0702cb
+			public const int extra_top_divider = 2131165899;
+			
+			// aapt resource value: 0x7f0702cc
+			public const int item_action = 2131165900;
+			
+			// aapt resource value: 0x7f0702cd
+			public const int item_date = 2131165901;
+			
+			// aapt resource value: 0x7f0702ce
+			public const int requestTypeSpinner = 2131165902;
+			
+			// aapt resource value: 0x7f0702cf
+			public const int messageEditText = 2131165903;
+			
 			static Id()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -1959,6 +2007,27 @@ namespace PineCone.Droid {
 			
 			// aapt resource value: 0x7f090095
 			public const int ActivityValidateSecurityQuestion = 2131296405;
+			
+			// aapt resource value: 0x7f0900d0
+			public const int FragmentSurvey_Available = 2131296464;
+			
+			// aapt resource value: 0x7f0900d1
+			public const int FragmentSurvey_History = 2131296465;
+			
+			// aapt resource value: 0x7f0900d2
+			public const int surveys_available_list_image_item = 2131296466;
+			
+			// aapt resource value: 0x7f0900d3
+			public const int surveys_available_list_survey_item = 2131296467;
+			
+			// aapt resource value: 0x7f0900d4
+			public const int surveys_history_list_item = 2131296468;
+			
+			// aapt resource value: 0x7f0900d5
+			public const int recent_activities_list_item = 2131296469;
+			
+			// aapt resource value: 0x7f0900d6
+			public const int recent_activities_filter_item = 2131296470;
 			
 			static Layout() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

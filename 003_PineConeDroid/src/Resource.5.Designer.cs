@@ -822,6 +822,8 @@ namespace PineCone.Droid
 			
 			public const int show = 2131493269;
 			
+			public const int recent_activities_filter_all = 2131493472;
+			
 			static String()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

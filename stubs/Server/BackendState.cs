@@ -17,6 +17,9 @@ namespace PineCone.Server
         public int Points;
         /// <summary>Newest first.</summary>
         public List<RecentActivityData> RecentActivity = new List<RecentActivityData>();
+        public List<SurveyAssignment> Assignments = new List<SurveyAssignment>();
+        public List<SurveyHistoryData> SurveyHistory = new List<SurveyHistoryData>();
+        public string UnsubscribeReason;
     }
 
     public class Session
@@ -43,6 +46,12 @@ namespace PineCone.Server
 
         [JsonIgnore] public Dictionary<string, Session> Sessions = new Dictionary<string, Session>();
         [JsonIgnore] public List<Mail> Outbox = new List<Mail>();
+        /// <summary>By PageName, as PageContentRequest names them.</summary>
+        public List<ContentDetail> ContentPages = new List<ContentDetail>();
+        public string RewardsSsoLink;
+        public List<AutoResponseInfo> ContactRequestTypes = new List<AutoResponseInfo>();
+        public List<AutoRespondInfo> AutoResponses = new List<AutoRespondInfo>();
+        [JsonIgnore] public List<ContactRequest> ContactRequests = new List<ContactRequest>();
 
         public static BackendState Load(string path)
         {
@@ -50,5 +59,17 @@ namespace PineCone.Server
             state.Panels = new Dictionary<string, PanelInfo>(state.Panels, StringComparer.OrdinalIgnoreCase);
             return state;
         }
+    }
+
+    /// <summary>A survey the member may take, and the link that starts it.</summary>
+    public class SurveyAssignment
+    {
+        public string StudyId, Status, Link;
+    }
+
+    public class ContactRequest
+    {
+        public string RequestId, Message, FullName, Email, PanelistId, AutoResponseId;
+        public override string ToString() => $"From: {FullName} <{Email}> (panelist {PanelistId ?? "none"})\nType: {RequestId}, auto-response: {AutoResponseId ?? "none"}\n{Message}";
     }
 }

@@ -19,8 +19,8 @@ namespace PineCone.Tests
         private const string Link = "https://" + Constants.DeeplinkHost + "/#/";
 
         private readonly string data = Path.Combine(Path.GetTempPath(), "pinecone-device-" + Guid.NewGuid().ToString("N"));
-        private readonly Device device = new Device();
-        private readonly BackendServer server = new BackendServer { Print = _ => { } };
+        internal readonly Device device = new Device();
+        internal readonly BackendServer server = new BackendServer { Print = _ => { } };
 
         public SignInAndHomeTests()
         {
@@ -36,10 +36,10 @@ namespace PineCone.Tests
             Directory.Delete(data, true);
         }
 
-        private Member Member(string userId) => server.State.Members.Single(m => m.UserId == userId);
+        internal Member Member(string userId) => server.State.Members.Single(m => m.UserId == userId);
 
         /// <summary>A clean phone on which United States is picked; the splash then moves on.</summary>
-        private string PickRegion()
+        internal string PickRegion()
         {
             device.Start(data, reset: true);
             device.Select("regionDropDown", 1);
@@ -47,13 +47,13 @@ namespace PineCone.Tests
         }
 
         /// <summary>The app drops a second tap of a button within a second (PineConeApp.BlockingAction).</summary>
-        private string TapAgain(string id)
+        internal string TapAgain(string id)
         {
             Thread.Sleep(1100);
             return device.Click(id);
         }
 
-        private string SignIn(string userId, string password)
+        internal string SignIn(string userId, string password)
         {
             device.Clear("userIdEditText");
             device.Type("userIdEditText", userId);
@@ -142,7 +142,7 @@ namespace PineCone.Tests
 
             // Home asks for the points again when it comes back; the server no longer knows the session.
             server.State.Sessions.Clear();
-            device.Click("surveysButton");
+            device.Click("unsubscribeButton");
             Assert.StartsWith("LoginActivity", device.Back());
 
             Member("anna").SubscribeFlag = "N";

@@ -214,6 +214,9 @@ namespace Android.Views
         // Inflates the layout into the root (when given) and returns the root, else the new view.
         public static View Inflate(Context context, int resource, ViewGroup root) => LayoutInflater.From(context).Inflate(resource, root);
 
+        // A key before the soft keyboard takes it (there is no keyboard here: nothing sends one).
+        public virtual bool OnKeyPreIme(Keycode keyCode, KeyEvent e) => false;
+
         public interface IOnTouchListener : IJavaObject
         {
             bool OnTouch(View v, MotionEvent e);
@@ -250,5 +253,18 @@ namespace Android.Views
     public class KeyEvent : Java.Lang.Object
     {
         internal KeyEvent() { }
+
+        public KeyEventActions Action { get; internal set; }
+    }
+
+    public enum KeyEventActions
+    {
+        Down = 0,
+        Up = 1,
+    }
+
+    public enum Keycode
+    {
+        Back = 4,
     }
 }
