@@ -692,6 +692,7 @@ namespace PineCone.Droid {
 
 			/// <summary>Drawable resource</summary>
 			public const int cool_notification = 2131099912;
+			public const int divider_rect_light_gray = 2131099904;
 			
 			static Drawable() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

@@ -836,6 +836,7 @@ namespace PineCone.Droid
 			public const int register_show = 2131493285;
 			
 			public const int user_details_page_mandatory_fields_error = 2131493286;
+			public const int recent_activities_filter_all = 2131493472;
 			
 			static String()
 			{

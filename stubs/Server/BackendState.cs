@@ -23,6 +23,9 @@ namespace PineCone.Server
         public string SecurityCode;
         /// <summary>The token of the reset link last e-mailed by the forgot-password flow.</summary>
         public string ResetPwdToken;
+        public List<SurveyAssignment> Assignments = new List<SurveyAssignment>();
+        public List<SurveyHistoryData> SurveyHistory = new List<SurveyHistoryData>();
+        public string UnsubscribeReason;
     }
 
     public class Session
@@ -51,6 +54,12 @@ namespace PineCone.Server
         [JsonIgnore] public List<Mail> Outbox = new List<Mail>();
         /// <summary>The log batches the app uploaded (eventlogging), in order.</summary>
         [JsonIgnore] public List<EventLoggingRequest> EventLogBatches = new List<EventLoggingRequest>();
+        /// <summary>By PageName, as PageContentRequest names them.</summary>
+        public List<ContentDetail> ContentPages = new List<ContentDetail>();
+        public string RewardsSsoLink;
+        public List<AutoResponseInfo> ContactRequestTypes = new List<AutoResponseInfo>();
+        public List<AutoRespondInfo> AutoResponses = new List<AutoRespondInfo>();
+        [JsonIgnore] public List<ContactRequest> ContactRequests = new List<ContactRequest>();
 
         public static BackendState Load(string path)
         {
@@ -58,5 +67,17 @@ namespace PineCone.Server
             state.Panels = new Dictionary<string, PanelInfo>(state.Panels, StringComparer.OrdinalIgnoreCase);
             return state;
         }
+    }
+
+    /// <summary>A survey the member may take, and the link that starts it.</summary>
+    public class SurveyAssignment
+    {
+        public string StudyId, Status, Link;
+    }
+
+    public class ContactRequest
+    {
+        public string RequestId, Message, FullName, Email, PanelistId, AutoResponseId;
+        public override string ToString() => $"From: {FullName} <{Email}> (panelist {PanelistId ?? "none"})\nType: {RequestId}, auto-response: {AutoResponseId ?? "none"}\n{Message}";
     }
 }

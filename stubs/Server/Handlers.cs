@@ -20,6 +20,7 @@ namespace PineCone.Server
             Map<RecentActivitiesRequest, RecentActivitiesRequestWrapper, RecentActivitiesResponse, RecentActivitieseResponseWrapper>("survey/recentactivity", RecentActivity);
             MapBackgroundRoutes();
             MapForgotRoutes();
+            MapSurveysRoutes();
         }
 
         private GetPanelResponse GetPanel(GetPanelRequest r)

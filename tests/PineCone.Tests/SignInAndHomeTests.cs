@@ -142,7 +142,7 @@ namespace PineCone.Tests
 
             // Home asks for the points again when it comes back; the server no longer knows the session.
             server.State.Sessions.Clear();
-            device.Click("surveysButton");
+            device.Click("unsubscribeButton");
             Assert.StartsWith("LoginActivity", device.Back());
 
             Member("anna").SubscribeFlag = "N";
