@@ -85,5 +85,33 @@ namespace PineCone.Droid
         {
             return context.Resources.Configuration.SmallestScreenWidthDp >= 600;
         }
+
+        /// <summary>
+        /// Only the last four digits shown, e.g. "******0101"; a missing number reads as such.
+        /// </summary>
+        public static string FormatPhoneNumberWithMask(Context context, string phoneNumber)
+        {
+            if (string.IsNullOrEmpty(phoneNumber))
+            {
+                return context.GetString(Resource.String.my_profile_empty_phone_number_mask);
+            }
+
+            return string.Format(context.GetString(Resource.String.my_profile_existed_phone_number_mask_format), phoneNumber.Substring(System.Math.Max(0, phoneNumber.Length - 4)));
+        }
+
+        /// <summary>
+        /// The name before the @ hidden but for its first letter, e.g. "a***@mail.example"; a
+        /// missing address reads as such.
+        /// </summary>
+        public static string FormatEmailIdWithMask(Context context, string emailId)
+        {
+            if (string.IsNullOrEmpty(emailId))
+            {
+                return context.GetString(Resource.String.my_profile_empty_email_id_mask);
+            }
+
+            int at = emailId.IndexOf('@');
+            return at <= 0 ? emailId : string.Format(context.GetString(Resource.String.my_profile_existed_email_id_mask_format), emailId.Substring(0, 1), emailId.Substring(at));
+        }
     }
 }

@@ -79,10 +79,10 @@ namespace PineCone.Droid
 																			 .Select((h) => h as HouseholdMemberViewHolder)
 																			 .ToList();
 		protected virtual List<HouseholdMemberViewHolder> VisibleHouseholdViewHolders => HouseholdAllViewHolders
-																						 .Where((h) => h.State != DemographicAttributeEnteredValue.State.Invisible)
+																						 .Where((h) => h.State != DemographicAttributeEnteredValue.State.Empty)
 																						 .ToList();
 		protected List<HouseholdMemberViewHolder> EmptyHouseholdViewHolders => HouseholdAllViewHolders
-																						 .Where((h) => h.State == DemographicAttributeEnteredValue.State.Invisible)
+																						 .Where((h) => h.State == DemographicAttributeEnteredValue.State.Empty)
 																						 .ToList();
 
 		// Household
@@ -113,11 +113,11 @@ namespace PineCone.Droid
 				UpdateViewsWithCurrentState(savedInstanceState.GetEnum<State>(SavedCurrentState, State.Readonly));
 				currentStrategy.RestoreState(savedInstanceState);
 
-				// The key is written only while a date picker is open. The UserGender default is
+				// The key is written only while a date picker is open. The Gender default is
 				// never used, because the key's presence is checked first.
 				if (savedInstanceState.ContainsKey(SavedRequestdDatePickerAttributeCode)) 
 				{ 
-					requestedDatePickerAttributeCode = savedInstanceState.GetEnum(SavedRequestdDatePickerAttributeCode, DemographicAttributeCode.UserGender);
+					requestedDatePickerAttributeCode = savedInstanceState.GetEnum(SavedRequestdDatePickerAttributeCode, DemographicAttributeCode.Gender);
 				}
 			}
 		}
@@ -293,13 +293,13 @@ namespace PineCone.Droid
 
 			foreach (var elem in HouseholdAllViewHolders) 
 			{
-				if ((removeNewCreate && elem.State == DemographicAttributeEnteredValue.State.NewCreated) ||
-				    (elem.State == DemographicAttributeEnteredValue.State.MarkForDeleted)) 
+				if ((removeNewCreate && elem.State == DemographicAttributeEnteredValue.State.NewlyCreated) ||
+				    (elem.State == DemographicAttributeEnteredValue.State.PendingDeletion)) 
 				{
-					elem.State = DemographicAttributeEnteredValue.State.Invisible;
+					elem.State = DemographicAttributeEnteredValue.State.Empty;
 				}
 
-				if (elem.State == DemographicAttributeEnteredValue.State.Invisible) 
+				if (elem.State == DemographicAttributeEnteredValue.State.Empty) 
 				{
 					if (firstHoldedByInvisible == null) 
 					{
@@ -318,7 +318,7 @@ namespace PineCone.Droid
 						// hidden again below.
 						firstHoldedByInvisible = elem;
 
-						firstHoldedByInvisible.State = DemographicAttributeEnteredValue.State.Invisible;
+						firstHoldedByInvisible.State = DemographicAttributeEnteredValue.State.Empty;
 					}
 				}
 			}
@@ -626,7 +626,7 @@ namespace PineCone.Droid
 				// Get formatted date
 				try 
 				{ 
-					DateTime.TryParseExact(item?.EnteredValue, "MM'/'dd'/'yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out var formattedDate);
+					var formattedDate = DateTime.ParseExact(item?.EnteredValue, "MM'/'dd'/'yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None);
 					dateView.FormattedEnteredValue = formattedDate.ToString(Caller.Owner.DataProvider.DateFormat);
 				} 
 				catch (Exception)
@@ -680,6 +680,23 @@ namespace PineCone.Droid
 		{
 			readonly CustomEditText editField;
 
+			public EditTextViewHolder(MyProfileBaseDemographicsFragment<TListener> caller, DemographicAttributeCode attributeCode, CustomEditText view) : base(caller, new List<DemographicAttributeCode?> { attributeCode }, view)
+			{
+				editField = view;
+
+				var attributeItem = DataList.First();
+				editField.EditTextView.AfterTextChanged += (object sender, Android.Text.AfterTextChangedEventArgs args) =>
+				{
+					Caller.HideErrorMessage();
+					Caller.HideSuccessMessage();
+
+					editField.ErrorBorder = false;
+					editField.ErrorTextView.Visibility = ViewStates.Gone;
+
+					attributeItem.EnteredValue = editField.EditTextView.Text;
+				};
+			}
+
 			public override void HideErrorBorders() => editField.ErrorBorder = false;
 
 			public override void UpdateViews(bool isReadonlyMode) 
@@ -731,6 +748,15 @@ namespace PineCone.Droid
 			SimpleTextItemDropDownMenuAdapter adapter;
 			TitledSpinner spinnerField;
 
+			public SpinnerViewHolder(MyProfileBaseDemographicsFragment<TListener> caller, DemographicAttributeCode attributeCode, TitledSpinner view) : base(caller, new List<DemographicAttributeCode?> { attributeCode }, view)
+			{
+				spinnerField = view;
+				adapter = new SimpleTextItemDropDownMenuAdapter(caller.Owner);
+				spinnerField.SpinnerView.Adapter = adapter;
+
+				SubscribeTitledSpinnerChangedEvent(spinnerField, DataList.First());
+			}
+
 			public override void UpdateViews(bool isReadonlyMode) => UpdateTitledSpinnerView(spinnerField, DataList.First(), isReadonlyMode, adapter);
 
 			/// <summary>
@@ -744,6 +770,13 @@ namespace PineCone.Droid
 		protected class DateViewHolder : ViewHolder
 		{
 			TitledDateView dateField;
+
+			public DateViewHolder(MyProfileBaseDemographicsFragment<TListener> caller, DemographicAttributeCode attributeCode, TitledDateView view) : base(caller, new List<DemographicAttributeCode?> { attributeCode }, view)
+			{
+				dateField = view;
+
+				SubscribeTitledDateChangedEvent(dateField, DataList.First());
+			}
 
 			public override void HideErrorBorders() => dateField.ErrorBorder = false;
 
@@ -810,6 +843,29 @@ namespace PineCone.Droid
 			(DemographicAttributeCode, DemographicAttributeCode) memberAttrCodesPair;
 
 			public HouseholdMemberViewHolder(MyProfileBaseDemographicsFragment<TListener> caller, List<DemographicAttributeCode?> attributesIdsList, View view) : base(caller, attributesIdsList, view) { }
+
+			/// <summary>
+			/// A slot starts empty. Its delete icon marks the member for deletion and asks for it at
+			/// once.
+			/// </summary>
+			public HouseholdMemberViewHolder(MyProfileBaseDemographicsFragment<TListener> caller, HouseholdMemberView view, (DemographicAttributeCode, DemographicAttributeCode) attrCodesPair) : this(caller, new List<DemographicAttributeCode?> { attrCodesPair.Item1, attrCodesPair.Item2 }, view)
+			{
+				memberField = view;
+				memberAttrCodesPair = attrCodesPair;
+				genderAdapter = new SimpleTextItemDropDownMenuAdapter(caller.Owner);
+				memberField.GenderSpinnerView.SpinnerView.Adapter = genderAdapter;
+
+				State = DemographicAttributeEnteredValue.State.Empty;
+
+				SubscribeTitledSpinnerChangedEvent(memberField.GenderSpinnerView, GenderItem);
+				SubscribeTitledDateChangedEvent(memberField.DateOfBirthView, DateItem);
+
+				memberField.OnDeleteClicked += () =>
+				{
+					State = DemographicAttributeEnteredValue.State.PendingDeletion;
+					Caller.OnHouseholdMemberDeleteRequested(DataList);
+				};
+			}
 		
 			/// <summary>
 			/// The first item's state stands for the whole member. Setting it writes the same state
@@ -862,11 +918,11 @@ namespace PineCone.Droid
 					}
 
 					// Get metadata datalist if attribute contains metadata items
-					targetGender.MetaDataItemList = metaDataDetails?.AttributeDataList?.FirstOrDefault((elem) => string.Equals(elem.AttributeId, DemographicAttributeCode.UserGender.NumberString()))?.MetaDataList;
+					targetGender.MetaDataItemList = metaDataDetails?.AttributeDataList?.FirstOrDefault((elem) => string.Equals(elem.AttributeId, DemographicAttributeCode.Gender.NumberString()))?.MetaDataList;
 
 					if (isSet) 
 					{
-						State = DemographicAttributeEnteredValue.State.Visible;
+						State = DemographicAttributeEnteredValue.State.Normal;
 					}
 				}
 			}
@@ -881,7 +937,7 @@ namespace PineCone.Droid
 
 			public override void UpdateViews(bool isReadonlyMode) 
 			{
-				if (State == DemographicAttributeEnteredValue.State.Invisible) 
+				if (State == DemographicAttributeEnteredValue.State.Empty) 
 				{
 					memberField.Visibility = ViewStates.Gone;
 				}
@@ -905,7 +961,7 @@ namespace PineCone.Droid
 				bool result = true;
 
 				// No validation for invisible member
-				if (State == DemographicAttributeEnteredValue.State.Invisible) 
+				if (State == DemographicAttributeEnteredValue.State.Empty) 
 				{
 					return result;
 				}
@@ -978,7 +1034,7 @@ namespace PineCone.Droid
 			{
 				var gender = GenderItem;
 
-				State = DemographicAttributeEnteredValue.State.NewCreated;
+				State = DemographicAttributeEnteredValue.State.NewlyCreated;
 
 				// Initial values
 				gender.EnteredValue = (gender.MetaDataItemList.Any() ? gender.MetaDataItemList.First().Code : null);
@@ -987,7 +1043,7 @@ namespace PineCone.Droid
 
 			public override bool ValidateEnteredValuesSuccessCheck()
 			{
-				if (State == DemographicAttributeEnteredValue.State.Invisible) 
+				if (State == DemographicAttributeEnteredValue.State.Empty) 
 				{
 					return true;
 				}

@@ -52,34 +52,34 @@ public class MyProfileDemographicsFragment : MyProfileBaseDemographicsFragment<M
             // values; keep birth date first.
             attributeViewHolders = new List<ViewHolder>
             {
-                new DateViewHolder(this, DemographicAttributeCode.DemographicAttributeBirthDate, dateOfBirthView),
-                new SpinnerViewHolder(this, DemographicAttributeCode.DemographicAttributeBirthDateIsEstimated, dateOfBirthIsEstimatedView) ,
-                new SpinnerViewHolder(this, DemographicAttributeCode.DemographicAttributeMaritalStatus, rootView.FindViewById<TitledSpinner>(Resource.Id.marital_status)) ,
-                new SpinnerViewHolder(this, DemographicAttributeCode.DemographicAttributeEmploymentStatus, rootView.FindViewById<TitledSpinner>(Resource.Id.employment_status)) ,
-                new SpinnerViewHolder(this, DemographicAttributeCode.DemographicAttributeConsumeAlcohol, rootView.FindViewById<TitledSpinner>(Resource.Id.consume_alcohol)) ,
-                new SpinnerViewHolder(this, DemographicAttributeCode.DemographicAttributeIncomeType, rootView.FindViewById<TitledSpinner>(Resource.Id.income_type))
+                new DateViewHolder(this, DemographicAttributeCode.DateOfBirth, dateOfBirthView),
+                new SpinnerViewHolder(this, DemographicAttributeCode.DateOfBirthIsEstimated, dateOfBirthIsEstimatedView) ,
+                new SpinnerViewHolder(this, DemographicAttributeCode.MartialStatus, rootView.FindViewById<TitledSpinner>(Resource.Id.marital_status)) ,
+                new SpinnerViewHolder(this, DemographicAttributeCode.EmploymentCode, rootView.FindViewById<TitledSpinner>(Resource.Id.employment_status)) ,
+                new SpinnerViewHolder(this, DemographicAttributeCode.ConsumeAlcohol, rootView.FindViewById<TitledSpinner>(Resource.Id.consume_alcohol)) ,
+                new SpinnerViewHolder(this, DemographicAttributeCode.IncomeRange, rootView.FindViewById<TitledSpinner>(Resource.Id.income_type))
             };
         } else if (Owner.DataProvider.DeviceData.LanguageInfo.CountryCode.Equals("IT")) {
             attributeViewHolders = new List<ViewHolder>
             {
-                new DateViewHolder(this, DemographicAttributeCode.DemographicAttributeBirthDate, dateOfBirthView),
-                new SpinnerViewHolder(this, DemographicAttributeCode.DemographicAttributeBirthDateIsEstimated, dateOfBirthIsEstimatedView) ,
-                new SpinnerViewHolder(this, DemographicAttributeCode.DemographicAttributeMaritalStatus, rootView.FindViewById<TitledSpinner>(Resource.Id.marital_status)) ,
-                new SpinnerViewHolder(this, DemographicAttributeCode.DemographicAttributeEmploymentStatus, rootView.FindViewById<TitledSpinner>(Resource.Id.employment_status)) ,
-                new SpinnerViewHolder(this, DemographicAttributeCode.DemographicAttributeConsumeAlcohol, rootView.FindViewById<TitledSpinner>(Resource.Id.consume_alcohol)) ,
-                new SpinnerViewHolder(this, DemographicAttributeCode.DemographicAttributeHighestEducationLevel, rootView.FindViewById<TitledSpinner>(Resource.Id.education_attainment))
+                new DateViewHolder(this, DemographicAttributeCode.DateOfBirth, dateOfBirthView),
+                new SpinnerViewHolder(this, DemographicAttributeCode.DateOfBirthIsEstimated, dateOfBirthIsEstimatedView) ,
+                new SpinnerViewHolder(this, DemographicAttributeCode.MartialStatus, rootView.FindViewById<TitledSpinner>(Resource.Id.marital_status)) ,
+                new SpinnerViewHolder(this, DemographicAttributeCode.EmploymentCode, rootView.FindViewById<TitledSpinner>(Resource.Id.employment_status)) ,
+                new SpinnerViewHolder(this, DemographicAttributeCode.ConsumeAlcohol, rootView.FindViewById<TitledSpinner>(Resource.Id.consume_alcohol)) ,
+                new SpinnerViewHolder(this, DemographicAttributeCode.EducationCode, rootView.FindViewById<TitledSpinner>(Resource.Id.education_attainment))
             };
         }
         else {
             attributeViewHolders = new List<ViewHolder>
             {
-                new DateViewHolder(this, DemographicAttributeCode.DemographicAttributeBirthDate, dateOfBirthView),
-                new SpinnerViewHolder(this, DemographicAttributeCode.DemographicAttributeBirthDateIsEstimated, dateOfBirthIsEstimatedView) ,
-                new SpinnerViewHolder(this, DemographicAttributeCode.DemographicAttributeMaritalStatus, rootView.FindViewById<TitledSpinner>(Resource.Id.marital_status)) ,
-                new SpinnerViewHolder(this, DemographicAttributeCode.DemographicAttributeEmploymentStatus, rootView.FindViewById<TitledSpinner>(Resource.Id.employment_status)) ,
-                new SpinnerViewHolder(this, DemographicAttributeCode.DemographicAttributeConsumeAlcohol, rootView.FindViewById<TitledSpinner>(Resource.Id.consume_alcohol)) ,
-                new SpinnerViewHolder(this, DemographicAttributeCode.DemographicAttributeHighestEducationLevel, rootView.FindViewById<TitledSpinner>(Resource.Id.education_attainment)) ,
-                new SpinnerViewHolder(this, DemographicAttributeCode.DemographicAttributeIncomeType, rootView.FindViewById<TitledSpinner>(Resource.Id.income_type))
+                new DateViewHolder(this, DemographicAttributeCode.DateOfBirth, dateOfBirthView),
+                new SpinnerViewHolder(this, DemographicAttributeCode.DateOfBirthIsEstimated, dateOfBirthIsEstimatedView) ,
+                new SpinnerViewHolder(this, DemographicAttributeCode.MartialStatus, rootView.FindViewById<TitledSpinner>(Resource.Id.marital_status)) ,
+                new SpinnerViewHolder(this, DemographicAttributeCode.EmploymentCode, rootView.FindViewById<TitledSpinner>(Resource.Id.employment_status)) ,
+                new SpinnerViewHolder(this, DemographicAttributeCode.ConsumeAlcohol, rootView.FindViewById<TitledSpinner>(Resource.Id.consume_alcohol)) ,
+                new SpinnerViewHolder(this, DemographicAttributeCode.EducationCode, rootView.FindViewById<TitledSpinner>(Resource.Id.education_attainment)) ,
+                new SpinnerViewHolder(this, DemographicAttributeCode.IncomeRange, rootView.FindViewById<TitledSpinner>(Resource.Id.income_type))
             };
         }
     }

@@ -25,7 +25,7 @@ public class MyProfileHouseholdFragment : MyProfileBaseDemographicsFragment<MyPr
     /// Removed members stay in the holder list until a successful delete normalizes them, so they
     /// are filtered out here.
     /// </summary>
-    protected override List<ViewHolder> VisibleViewHolders => attributeViewHolders.Where(h => h is HouseholdMemberViewHolder && (h as HouseholdMemberViewHolder).State != DemographicAttributeEnteredValue.State.Removed).ToList();
+    protected override List<ViewHolder> VisibleViewHolders => attributeViewHolders.Where(h => h is HouseholdMemberViewHolder && (h as HouseholdMemberViewHolder).State != DemographicAttributeEnteredValue.State.PendingDeletion).ToList();
 
     protected override int InflatedLayout => Resource.Layout.my_profile_household;
 
@@ -51,7 +51,7 @@ public class MyProfileHouseholdFragment : MyProfileBaseDemographicsFragment<MyPr
         }
     }
 
-    protected override List<DemographicAttributeItem> AttributesList => Owner.DataProvider.HousholdCompositionList;
+    protected override List<Service.DemographicAttributeItem> AttributesList => Owner.DataProvider.HousholdCompositionList;
 
     protected override void OnSaveEnteredAttributeValues(List<DemographicAttributeEnteredValue> list) {
         callback?.OnUpdateHouseholdRequest(list);
@@ -106,7 +106,7 @@ public class MyProfileHouseholdFragment : MyProfileBaseDemographicsFragment<MyPr
             // pending state so another save resends it.
             VisibleHouseholdViewHolders.ForEach(holder => {
                 holder.SyncupAttributeCodes();
-                holder.State = DemographicAttributeEnteredValue.State.Edited;
+                holder.State = DemographicAttributeEnteredValue.State.Normal;
             });
         }
     }

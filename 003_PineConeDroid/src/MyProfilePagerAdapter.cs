@@ -24,7 +24,7 @@ namespace PineCone.Droid {
         public const int SecurityQuestionFragmentItemPosition = 6;
 
         private List<Fragment> fragmentList = new List<Fragment>();
-        public Helper.LocaleInfo _localeInfo;
+        public PineCone.Helper.LocaleInfo _localeInfo;
         #endregion
 
         #region Properties
@@ -46,7 +46,7 @@ namespace PineCone.Droid {
 
         #region Methods
 
-        public MyProfilePagerAdapter(FragmentManager manager, Helper.LocaleInfo localeInfo) : base(manager) {
+        public MyProfilePagerAdapter(FragmentManager manager, PineCone.Helper.LocaleInfo localeInfo) : base(manager) {
             _localeInfo = localeInfo;
             // Position rises by one per insert, so the order of these lines must match the
             // position constants 0 to 6.

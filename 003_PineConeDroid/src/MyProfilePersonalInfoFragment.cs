@@ -28,13 +28,13 @@ public class MyProfilePersonalInfoFragment : MyProfileBaseDemographicsFragment<M
         // through the same edit-text holder.
         attributeViewHolders = new List<ViewHolder>
         {
-            new EditTextViewHolder(this, DemographicAttributeCode.DemographicAttributeAddress1, rootView.FindViewById<TitledEditText>(Resource.Id.address1)) ,
-            new EditTextViewHolder(this, DemographicAttributeCode.DemographicAttributeCity, rootView.FindViewById<TitledEditText>(Resource.Id.city)) ,
-            new EditTextViewHolder(this, DemographicAttributeCode.DemographicAttributeAddress2, rootView.FindViewById<TitledEditText>(Resource.Id.address2)) ,
-            new EditTextViewHolder(this, DemographicAttributeCode.DemographicAttributeStateProvinceRail, rootView.FindViewById<CustomEditText>(Resource.Id.state)) ,
-            new EditTextViewHolder(this, DemographicAttributeCode.DemographicAttributeCounty, rootView.FindViewById<TitledEditText>(Resource.Id.county)) ,
-            new SpinnerViewHolder(this, DemographicAttributeCode.DemographicAttributeResidenceType, rootView.FindViewById<TitledSpinner>(Resource.Id.residence_type)) ,
-            new EditTextViewHolder(this, DemographicAttributeCode.DemographicAttributeNew_PostCodePostalCodePostCde, postalCodeView)
+            new EditTextViewHolder(this, DemographicAttributeCode.StreetAddress1, rootView.FindViewById<TitledEditText>(Resource.Id.address1)) ,
+            new EditTextViewHolder(this, DemographicAttributeCode.City, rootView.FindViewById<TitledEditText>(Resource.Id.city)) ,
+            new EditTextViewHolder(this, DemographicAttributeCode.StreetAddress2, rootView.FindViewById<TitledEditText>(Resource.Id.address2)) ,
+            new EditTextViewHolder(this, DemographicAttributeCode.State, rootView.FindViewById<CustomEditText>(Resource.Id.state)) ,
+            new EditTextViewHolder(this, DemographicAttributeCode.County, rootView.FindViewById<TitledEditText>(Resource.Id.county)) ,
+            new SpinnerViewHolder(this, DemographicAttributeCode.ResidenceType, rootView.FindViewById<TitledSpinner>(Resource.Id.residence_type)) ,
+            new EditTextViewHolder(this, DemographicAttributeCode.PostalCode, postalCodeView)
         };
     }
 

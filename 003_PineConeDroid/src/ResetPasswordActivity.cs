@@ -1,12 +1,17 @@
 using Android.App;
+using Android.Content;
+using Android.OS;
+using PineCone.Service;
 
 namespace PineCone.Droid
 {
     /// <summary>
-    /// New password, either from an e-mailed reset link or because a sign-in requires it.
+    /// New password, either from an e-mailed reset link or because a sign-in requires it. Either
+    /// way the member then signs in again, as after any password change; Back also leads to the
+    /// sign-in.
     /// </summary>
     [Activity]
-    public class ResetPasswordActivity : BaseActivity
+    public class ResetPasswordActivity : BaseActivity, MyProfilePasswordFragment.IOnPasswordActionListener
     {
         public const string ExtraPasswordResetType = "com.example.panelapp.ResetPasswordActivity.EXTRA_PASSWORD_RESET_TYPE";
 
@@ -14,6 +19,54 @@ namespace PineCone.Droid
         {
             EmailLink,
             ForceReset
+        }
+
+        private MyProfilePasswordFragment fragment;
+
+        protected override void OnCreate(Bundle savedInstanceState)
+        {
+            base.OnCreate(savedInstanceState);
+
+            SetContentView(Resource.Layout.ResetPasswordActivity);
+            fragment = FragmentManager.FindFragmentById(Resource.Id.passwordFragment) as MyProfilePasswordFragment;
+            progressBar = FindViewById<InterceptableTouchEventsProgressBar>(Resource.Id.progressBar);
+
+            if ((PasswordResetType)Intent.GetIntExtra(ExtraPasswordResetType, -1) == PasswordResetType.ForceReset)
+            {
+                fragment.PasswordType = MyProfilePasswordFragment.PasswordFlowType.ForceReset;
+                fragment.ShowValidScreen();
+            }
+        }
+
+        protected override void OperationFinishedAction(DataTransmissionResult result)
+        {
+            if (result.OperationType == DataTransmissionOperation.PasswordUpdate && result.Status != DataTransmissionStatus.SessionExpired && result.Status != DataTransmissionStatus.SessionExpiredInDays)
+            {
+                HideLoading();
+                fragment.OnPasswordUpdatedRequestFinished(result.Status == DataTransmissionStatus.Success, string.IsNullOrEmpty(result.Message) ? GetString(Resource.String.network_error_msg) : result.Message);
+            }
+            else
+            {
+                base.OperationFinishedAction(result);
+            }
+        }
+
+        public void OnPasswordUpdateRequest(string oldPassword, string newPassword, PasswordOperation operation)
+        {
+            ShowLoading();
+            StartWebOpeartion(DataTransmissionOperation.PasswordUpdate, () => DataProvider.WebService.PasswordUpdateRequest(oldPassword, newPassword, operation));
+        }
+
+        public void OnLogoutRequired()
+        {
+            AndroidUtilities.ClearUserData(DataProvider, SelleLioManager);
+            StartActivity(new Intent(this, typeof(LoginActivity)).SetFlags(ActivityFlags.NewTask | ActivityFlags.ClearTask));
+            Finish();
+        }
+
+        public void OnBackRequired()
+        {
+            OnLogoutRequired();
         }
     }
 }

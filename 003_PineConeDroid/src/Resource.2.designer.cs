@@ -1464,6 +1464,9 @@ namespace PineCone.Droid
 			// aapt resource value: 0x7f0501e2
 			public const int alert_dialog_button_text_size_negative = 2131034594;
 			
+			// aapt resource value: 0x7f0501f8
+			public const int contentTextSizeView = 2131034616;
+			
 			static Dimension()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

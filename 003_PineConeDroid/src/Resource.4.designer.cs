@@ -1461,6 +1461,210 @@ namespace PineCone.Droid {
 			// aapt resource value: 0x7f0701e4
 			public const int surveysButton = 2131165668;
 			
+			// aapt resource value: 0x7f070240
+			public const int address1 = 2131165760;
+			
+			// aapt resource value: 0x7f070241
+			public const int address2 = 2131165761;
+			
+			// aapt resource value: 0x7f070242
+			public const int availability_text_view = 2131165762;
+			
+			// aapt resource value: 0x7f070243
+			public const int backBtn = 2131165763;
+			
+			// aapt resource value: 0x7f070244
+			public const int button_new = 2131165764;
+			
+			// aapt resource value: 0x7f070245
+			public const int cancel_button = 2131165765;
+			
+			// aapt resource value: 0x7f070246
+			public const int city = 2131165766;
+			
+			// aapt resource value: 0x7f070247
+			public const int confirmPasswordTitledView = 2131165767;
+			
+			// aapt resource value: 0x7f070248
+			public const int consume_alcohol = 2131165768;
+			
+			// aapt resource value: 0x7f070249
+			public const int contact_details_text_view = 2131165769;
+			
+			// aapt resource value: 0x7f07024a
+			public const int contact_number_radio_button = 2131165770;
+			
+			// aapt resource value: 0x7f07024b
+			public const int contact_radio_button = 2131165771;
+			
+			// aapt resource value: 0x7f07024c
+			public const int county = 2131165772;
+			
+			// aapt resource value: 0x7f07024d
+			public const int currentPasswordTitledView = 2131165773;
+			
+			// aapt resource value: 0x7f07024e
+			public const int date_of_birth = 2131165774;
+			
+			// aapt resource value: 0x7f07024f
+			public const int date_of_birth_estimated = 2131165775;
+			
+			// aapt resource value: 0x7f070250
+			public const int date_view = 2131165776;
+			
+			// aapt resource value: 0x7f070251
+			public const int dateExpectedReturn = 2131165777;
+			
+			// aapt resource value: 0x7f070252
+			public const int dateUnavailable = 2131165778;
+			
+			// aapt resource value: 0x7f070253
+			public const int delete_icon_view = 2131165779;
+			
+			// aapt resource value: 0x7f070254
+			public const int demographics_text_view = 2131165780;
+			
+			// aapt resource value: 0x7f070255
+			public const int edit_button = 2131165781;
+			
+			// aapt resource value: 0x7f070256
+			public const int education_attainment = 2131165782;
+			
+			// aapt resource value: 0x7f070257
+			public const int email_id_radio_button = 2131165783;
+			
+			// aapt resource value: 0x7f070258
+			public const int email_id_text_edit = 2131165784;
+			
+			// aapt resource value: 0x7f070259
+			public const int employment_status = 2131165785;
+			
+			// aapt resource value: 0x7f07025a
+			public const int forgot_user_email_is_sent_screen_back_button = 2131165786;
+			
+			// aapt resource value: 0x7f07025b
+			public const int forgot_user_email_is_sent_screen_email_description_text = 2131165787;
+			
+			// aapt resource value: 0x7f07025c
+			public const int forgot_user_email_validation_activity_email_address_edit_text = 2131165788;
+			
+			// aapt resource value: 0x7f07025d
+			public const int forgot_user_email_validation_activity_error_screen_back_button = 2131165789;
+			
+			// aapt resource value: 0x7f07025e
+			public const int forgot_user_email_validation_activity_error_textview = 2131165790;
+			
+			// aapt resource value: 0x7f07025f
+			public const int forgot_user_email_validation_activity_next_button = 2131165791;
+			
+			// aapt resource value: 0x7f070260
+			public const int forgot_user_id_verification_screen_user_id_edit_text = 2131165792;
+			
+			// aapt resource value: 0x7f070261
+			public const int household_members = 2131165793;
+			
+			// aapt resource value: 0x7f070262
+			public const int household_text_view = 2131165794;
+			
+			// aapt resource value: 0x7f070263
+			public const int income_type = 2131165795;
+			
+			// aapt resource value: 0x7f070264
+			public const int invalidLink = 2131165796;
+			
+			// aapt resource value: 0x7f070265
+			public const int logoImageView = 2131165797;
+			
+			// aapt resource value: 0x7f070266
+			public const int marital_status = 2131165798;
+			
+			// aapt resource value: 0x7f070267
+			public const int mobile_number_check_box = 2131165799;
+			
+			// aapt resource value: 0x7f070268
+			public const int my_profile_demographics_edit_button = 2131165800;
+			
+			// aapt resource value: 0x7f070269
+			public const int my_profile_demographics_update_button = 2131165801;
+			
+			// aapt resource value: 0x7f07026a
+			public const int new_email_edit_text = 2131165802;
+			
+			// aapt resource value: 0x7f07026b
+			public const int newPasswordTitledView = 2131165803;
+			
+			// aapt resource value: 0x7f07026c
+			public const int notes_contact_text_view = 2131165804;
+			
+			// aapt resource value: 0x7f07026d
+			public const int password_text_view = 2131165805;
+			
+			// aapt resource value: 0x7f07026e
+			public const int personal_info_text_view = 2131165806;
+			
+			// aapt resource value: 0x7f07026f
+			public const int phone_number_edit_text = 2131165807;
+			
+			// aapt resource value: 0x7f070270
+			public const int phone_number_text_edit = 2131165808;
+			
+			// aapt resource value: 0x7f070271
+			public const int postal_code = 2131165809;
+			
+			// aapt resource value: 0x7f070272
+			public const int preferredLanguageFragment = 2131165810;
+			
+			// aapt resource value: 0x7f070273
+			public const int profile_contact_edit_container = 2131165811;
+			
+			// aapt resource value: 0x7f070274
+			public const int profile_contact_readonly_container = 2131165812;
+			
+			// aapt resource value: 0x7f070275
+			public const int residence_type = 2131165813;
+			
+			// aapt resource value: 0x7f070276
+			public const int save_and_update_button = 2131165814;
+			
+			// aapt resource value: 0x7f070277
+			public const int scroll_view = 2131165815;
+			
+			// aapt resource value: 0x7f070278
+			public const int security_code_edit_text = 2131165816;
+			
+			// aapt resource value: 0x7f070279
+			public const int security_question_text_view = 2131165817;
+			
+			// aapt resource value: 0x7f07027a
+			public const int spinner = 2131165818;
+			
+			// aapt resource value: 0x7f07027b
+			public const int state = 2131165819;
+			
+			// aapt resource value: 0x7f07027c
+			public const int tab_availability = 2131165820;
+			
+			// aapt resource value: 0x7f07027d
+			public const int tab_contact_details = 2131165821;
+			
+			// aapt resource value: 0x7f07027e
+			public const int tab_demographics = 2131165822;
+			
+			// aapt resource value: 0x7f07027f
+			public const int tab_household = 2131165823;
+			
+			// aapt resource value: 0x7f070280
+			public const int tab_password = 2131165824;
+			
+			// aapt resource value: 0x7f070281
+			public const int tab_personal_info = 2131165825;
+			
+			// aapt resource value: 0x7f070282
+			public const int tab_security_question = 2131165826;
+			
+			// aapt resource value: 0x7f070283
+			public const int title_text_view = 2131165827;
+			
 			static Id()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -1959,6 +2163,36 @@ namespace PineCone.Droid {
 			
 			// aapt resource value: 0x7f090095
 			public const int ActivityValidateSecurityQuestion = 2131296405;
+			
+			// aapt resource value: 0x7f0900b0
+			public const int contact_number_radio_button = 2131296432;
+			
+			// aapt resource value: 0x7f0900b1
+			public const int email_radio_button = 2131296433;
+			
+			// aapt resource value: 0x7f0900b2
+			public const int fragment_my_profile_password_new = 2131296434;
+			
+			// aapt resource value: 0x7f0900b3
+			public const int FragmentHamburger_Profile_Contact = 2131296435;
+			
+			// aapt resource value: 0x7f0900b4
+			public const int household_member_view = 2131296436;
+			
+			// aapt resource value: 0x7f0900b5
+			public const int my_profile_availability = 2131296437;
+			
+			// aapt resource value: 0x7f0900b6
+			public const int my_profile_demographics = 2131296438;
+			
+			// aapt resource value: 0x7f0900b7
+			public const int my_profile_household = 2131296439;
+			
+			// aapt resource value: 0x7f0900b8
+			public const int my_profile_personal_info = 2131296440;
+			
+			// aapt resource value: 0x7f0900b9
+			public const int profile_tabs_panel_view = 2131296441;
 			
 			static Layout() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

@@ -822,6 +822,56 @@ namespace PineCone.Droid
 			
 			public const int show = 2131493269;
 			
+			public const int common_close_item_message = 2131493344;
+			
+			public const int common_more_item_message = 2131493345;
+			
+			public const int common_save_button = 2131493346;
+			
+			public const int data_transmission_dialog_post_update_body = 2131493347;
+			
+			public const int household_member_key_format = 2131493348;
+			
+			public const int input_validation_required_message = 2131493349;
+			
+			public const int my_profile_availability_availability_validation_message = 2131493350;
+			
+			public const int my_profile_email_invalid = 2131493351;
+			
+			public const int my_profile_email_updated = 2131493352;
+			
+			public const int my_profile_options_confirm_button = 2131493353;
+			
+			public const int my_profile_passwd_goto_sign_in = 2131493354;
+			
+			public const int my_profile_passwd_note = 2131493355;
+			
+			public const int my_profile_phone_code_sent = 2131493356;
+			
+			public const int RStudy_MyProfile_invalid_confirmPwd = 2131493357;
+			
+			public const int RStudy_MyProfile_invalid_currentPwd = 2131493358;
+			
+			public const int RStudy_MyProfile_invalid_newPwd = 2131493359;
+			
+			public const int RStudy_MyProfile_newPwd_notMatch = 2131493360;
+			
+			public const int RStudy_MyProfile_newPwd_sameCurrPwd = 2131493361;
+			
+			public const int RStudy_MyProfile_pwd_invalid = 2131493362;
+			
+			public const int titled_date_view_hint = 2131493363;
+			
+			public const int titled_date_view_mask = 2131493364;
+			
+			public const int my_profile_household_delete_member = 2131493365;
+			
+			public const int my_profile_password_back = 2131493366;
+			
+			public const int my_profile_password_submit_and_login = 2131493367;
+			
+			public const int my_profile_password_title = 2131493368;
+			
 			static String()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

@@ -578,6 +578,9 @@ namespace PineCone.Droid
 			// aapt resource value: 0x7f0400bd
 			public const int cactus = 2130968765;
 			
+			// aapt resource value: 0x7f0400c8
+			public const int pc_yellow = 2130968776;
+			
 			static Color()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

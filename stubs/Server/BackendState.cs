@@ -17,6 +17,23 @@ namespace PineCone.Server
         public int Points;
         /// <summary>Newest first.</summary>
         public List<RecentActivityData> RecentActivity = new List<RecentActivityData>();
+        /// <summary>Profile attribute code (postal address, demographics, household, availability) -> value.</summary>
+        public Dictionary<string, string> Values = new Dictionary<string, string>();
+        /// <summary>A new phone number waiting for its security code.</summary>
+        [JsonIgnore] public PendingPhone PendingPhone;
+    }
+
+    public class PendingPhone
+    {
+        public string Number, Code;
+        public bool IsMobile;
+    }
+
+    /// <summary>A profile attribute: its code, name, the section of the profile it belongs to, and
+    /// whether it is private (PII) or locked ("Y").</summary>
+    public class ProfileAttribute
+    {
+        public string Code, Name, Section, PII = "N", Lock = "N";
     }
 
     public class Session
@@ -40,6 +57,11 @@ namespace PineCone.Server
         public List<AdminLanguageValue> LanguageValues = new List<AdminLanguageValue>();
         public List<GetAllQuestion> SecurityQuestions = new List<GetAllQuestion>();
         public List<Member> Members = new List<Member>();
+        /// <summary>The postal address and demographics attributes (the household and availability
+        /// ones are fixed: Handlers.Profile.cs).</summary>
+        public List<ProfileAttribute> ProfileAttributes = new List<ProfileAttribute>();
+        /// <summary>The options of the attributes chosen from a list (spinners).</summary>
+        public List<AttributeDataItem> MetaData = new List<AttributeDataItem>();
 
         [JsonIgnore] public Dictionary<string, Session> Sessions = new Dictionary<string, Session>();
         [JsonIgnore] public List<Mail> Outbox = new List<Mail>();

@@ -18,6 +18,7 @@ namespace PineCone.Server
             Map<UpdateSecurityQuestionsRequest, UpdateSecurityQuestionsRequestWrapper, UpdateSecurityQuestionsResponse, UpdateSecurityQuestionsResponseWrapper>("accountupdate/updatesecurityquestions", UpdateSecurityQuestions);
             Map<RewardPointsInfoRequest, RewardPointsInfoRequestWrapper, RewardPointsInfoResponse, RewardPointsInfoResponseWrapper>("reward/pointinfo", RewardPointInfo);
             Map<RecentActivitiesRequest, RecentActivitiesRequestWrapper, RecentActivitiesResponse, RecentActivitieseResponseWrapper>("survey/recentactivity", RecentActivity);
+            MapProfileRoutes();
         }
 
         private GetPanelResponse GetPanel(GetPanelRequest r)

@@ -18,9 +18,9 @@ namespace PineCone.Tests
     {
         private const string Link = "https://" + Constants.DeeplinkHost + "/#/";
 
-        private readonly string data = Path.Combine(Path.GetTempPath(), "pinecone-device-" + Guid.NewGuid().ToString("N"));
-        private readonly Device device = new Device();
-        private readonly BackendServer server = new BackendServer { Print = _ => { } };
+        internal readonly string data = Path.Combine(Path.GetTempPath(), "pinecone-device-" + Guid.NewGuid().ToString("N"));
+        internal readonly Device device = new Device();
+        internal readonly BackendServer server = new BackendServer { Print = _ => { } };
 
         public SignInAndHomeTests()
         {
@@ -36,24 +36,24 @@ namespace PineCone.Tests
             Directory.Delete(data, true);
         }
 
-        private Member Member(string userId) => server.State.Members.Single(m => m.UserId == userId);
+        internal Member Member(string userId) => server.State.Members.Single(m => m.UserId == userId);
 
-        /// <summary>A clean phone on which United States is picked; the splash then moves on.</summary>
-        private string PickRegion()
+        /// <summary>A clean phone on which United States (or the region at that position) is picked; the splash then moves on.</summary>
+        internal string PickRegion(int region = 1)
         {
             device.Start(data, reset: true);
-            device.Select("regionDropDown", 1);
+            device.Select("regionDropDown", region);
             return device.Click("Yes");
         }
 
         /// <summary>The app drops a second tap of a button within a second (PineConeApp.BlockingAction).</summary>
-        private string TapAgain(string id)
+        internal string TapAgain(string id)
         {
             Thread.Sleep(1100);
             return device.Click(id);
         }
 
-        private string SignIn(string userId, string password)
+        internal string SignIn(string userId, string password)
         {
             device.Clear("userIdEditText");
             device.Type("userIdEditText", userId);

@@ -97,5 +97,12 @@ namespace PineCone.Model
         DateOfBirth9 = 1008,
         Gender9 = 1017,
        
+        County = 49,
+
+        ResidenceType = 50,
+
+        DateOfBirthIsEstimated = 151,
+
+        ConsumeAlcohol = 175,
     }
 }

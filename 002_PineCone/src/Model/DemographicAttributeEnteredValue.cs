@@ -150,7 +150,7 @@ namespace PineCone.Model
         /// <param name="list"></param>
         /// <param name="code"></param>
         /// <returns></returns>
-        public static DemographicAttributeItem FindExactItemByAttributeCode(List<DemographicAttributeItem> list, DemographicAttributeCode code)
+        public static DemographicAttributeItem FindExactItemByAttributeCode(this List<DemographicAttributeItem> list, DemographicAttributeCode code)
         {
             DemographicAttributeItem result = null;
             // A null or empty list returns null without evaluating the search.

@@ -251,9 +251,10 @@ namespace Android.App
                 f.OnStart();
                 f.level = Started;
             }
+            // As on Android, a fragment is resumed (IsResumed) in its OnResume.
             if (f.level < Resumed && target >= Resumed) {
-                f.OnResume();
                 f.level = Resumed;
+                f.OnResume();
             }
             if (f.level > Started && target <= Started) {
                 f.OnPause();

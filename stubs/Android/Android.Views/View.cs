@@ -201,6 +201,8 @@ namespace Android.Views
 
         public void SetBackgroundResource(int resid) { }
 
+        public virtual void SetBackgroundColor(Color color) { }
+
         public void GetHitRect(Rect outRect) { }
 
         public void GetDrawingRect(Rect outRect) { }
