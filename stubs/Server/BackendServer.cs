@@ -103,6 +103,9 @@ namespace PineCone.Server
                 result = handler(body);
             Print($"POST {route} -> {result.status.StatusCode} {result.status.StatusMessage}");
             var bytes = Encoding.UTF8.GetBytes(result.json);
+            // HttpListener drops a kept-alive connection after 15 s idle, and the app's client would
+            // send its next request into it: each answer closes its connection.
+            response.KeepAlive = false;
             response.ContentType = "application/json; charset=utf-8";
             response.Close(bytes, false);
         }
