@@ -582,6 +582,8 @@ namespace PineCone.Droid
 			public const int colorPrimary = 2130968792;
 			// aapt resource value: 0x7f0400c0
 			public const int pineConePink = 2130968768;
+			// aapt resource value: 0x7f0400c8
+			public const int pc_yellow = 2130968776;
 			
 			static Color()
 			{

@@ -21,6 +21,7 @@ namespace PineCone.Server
             MapBackgroundRoutes();
             MapForgotRoutes();
             MapSurveysRoutes();
+            MapProfileRoutes();
         }
 
         private GetPanelResponse GetPanel(GetPanelRequest r)

@@ -38,11 +38,11 @@ namespace PineCone.Tests
 
         internal Member Member(string userId) => server.State.Members.Single(m => m.UserId == userId);
 
-        /// <summary>A clean phone on which United States is picked; the splash then moves on.</summary>
-        internal string PickRegion()
+        /// <summary>A clean phone on which United States (or the region at that position) is picked; the splash then moves on.</summary>
+        internal string PickRegion(int region = 1)
         {
             device.Start(data, reset: true);
-            device.Select("regionDropDown", 1);
+            device.Select("regionDropDown", region);
             return device.Click("Yes");
         }
 
