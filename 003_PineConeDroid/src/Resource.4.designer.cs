@@ -1612,27 +1612,6 @@ namespace PineCone.Droid {
 			// aapt resource value: 0x7f070259
 			public const int employment_status = 2131165785;
 			
-			// aapt resource value: 0x7f07025a
-			public const int forgot_user_email_is_sent_screen_back_button = 2131165786;
-			
-			// aapt resource value: 0x7f07025b
-			public const int forgot_user_email_is_sent_screen_email_description_text = 2131165787;
-			
-			// aapt resource value: 0x7f07025c
-			public const int forgot_user_email_validation_activity_email_address_edit_text = 2131165788;
-			
-			// aapt resource value: 0x7f07025d
-			public const int forgot_user_email_validation_activity_error_screen_back_button = 2131165789;
-			
-			// aapt resource value: 0x7f07025e
-			public const int forgot_user_email_validation_activity_error_textview = 2131165790;
-			
-			// aapt resource value: 0x7f07025f
-			public const int forgot_user_email_validation_activity_next_button = 2131165791;
-			
-			// aapt resource value: 0x7f070260
-			public const int forgot_user_id_verification_screen_user_id_edit_text = 2131165792;
-			
 			// aapt resource value: 0x7f070261
 			public const int household_members = 2131165793;
 			
