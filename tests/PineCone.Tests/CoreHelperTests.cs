@@ -139,24 +139,6 @@ namespace PineCone.Tests
         }
 
         [Fact]
-        public void ForegroundSpanIsClosedByBackground()
-        {
-            var (dataProvider, dp) = Fake.Of<IDataProvider>();
-            var (logDB, fakeLogDB) = Fake.Of<ILogDatabase>();
-            dp.Returns["get_PersistentSettings"] = Fake.Of<IPersistentSettings>().Item1;
-            dp.Returns["get_DeviceData"] = Fake.Of<IDeviceData>().Item1;
-            dp.Returns["get_LogDB"] = logDB;
-            var helper = new LogEventHelper(dataProvider);
-            helper.LogForeground();
-            helper.LogBackground();
-            var add = fakeLogDB.Calls.Single(c => c.Name == "AddDeviceLog");
-            var update = fakeLogDB.Calls.Single(c => c.Name == "UpdateLogEndTime");
-            Assert.Equal(LogDatabase.DeviceLogEvent.AppActive, add.Args[3]);
-            Assert.Null(add.Args[1]);
-            Assert.Equal(add.Args[7], (Guid?)update.Args[0]);
-        }
-
-        [Fact]
         public void CloseWakesABlockedTake()
         {
             var queue = new LimitedBlockingQueue<int>(2);

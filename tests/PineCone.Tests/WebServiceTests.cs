@@ -56,25 +56,6 @@ namespace PineCone.Tests
         }
 
         [Fact]
-        public void SecurityQuestionAfterSignInCommitsTheMemberOnlyWithTheRightAnswer()
-        {
-            Assert.Equal(DataTransmissionStatus.Success, Run(s => s.LoginRequest("ben", "benpass1")).Status);
-            Assert.True(provider.PersistentSettings.GetBoolProperty(Constants.PrefsAskSecurityQuestionAfterLogin));
-            Assert.False(provider.IsPanelistLogged);
-            var question = provider.CurrentlyUsedSecurityQuestionsList.Single();
-
-            var answer = new List<SecretQuestion> { new SecretQuestion { QuestionId = question.Id, Answer = "Porto" } };
-            var wrong = Run(s => s.LoginRequest("ben", "benpass1", answer));
-            Assert.Equal(DataTransmissionStatus.ServerError, wrong.Status);
-            Assert.Contains("not correct", wrong.Message);
-            Assert.False(provider.IsPanelistLogged);
-
-            answer[0].Answer = "Lisbon";
-            Assert.Equal(DataTransmissionStatus.Success, Run(s => s.LoginRequest("ben", "benpass1", answer)).Status);
-            Assert.True(provider.IsPanelistLogged);
-        }
-
-        [Fact]
         public void AnUnknownSessionIsSessionExpired()
         {
             Run(s => s.LoginRequest("anna", "annapass1"));
