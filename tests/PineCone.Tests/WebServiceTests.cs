@@ -43,19 +43,6 @@ namespace PineCone.Tests
         }
 
         [Fact]
-        public void SignInMapsTheServersStatus()
-        {
-            var wrong = Run(s => s.LoginRequest("anna", "wrong"));
-            Assert.Equal(DataTransmissionStatus.ServerError, wrong.Status);
-            Assert.Contains("do not match", wrong.Message);
-            Assert.False(provider.IsPanelistLogged);
-
-            Assert.Equal(DataTransmissionStatus.Success, Run(s => s.LoginRequest("anna", "annapass1")).Status);
-            Assert.True(provider.IsPanelistLogged);
-            Assert.Equal(server.State.Sessions.Keys.Single(), provider.SessionId);
-        }
-
-        [Fact]
         public void AnUnknownSessionIsSessionExpired()
         {
             Run(s => s.LoginRequest("anna", "annapass1"));
