@@ -23,7 +23,6 @@ namespace Com.Sellelio.Consumer.Sdk
         SellelioUser user = new SellelioUser();
         string pushToken;
         int unreadCount;
-        int conversationScreensShown;
 
         Sellelio(Context context) { this.context = context; }
 
@@ -77,11 +76,10 @@ namespace Com.Sellelio.Consumer.Sdk
         }
 
         // The conversations screen (blank in the stand-in): its opening is counted.
+        // Opens the SDK's conversations screen: a blank stand-in screen.
         public static void ShowConversations(Context context)
         {
-            var sdk = GetInstance(context);
-            lock (sdk)
-                sdk.conversationScreensShown++;
+            context.StartActivity(new Intent(context, typeof(ConversationsActivity)).AddFlags(ActivityFlags.NewTask));
         }
 
         // Forgets the user, restore id and unread messages included.
