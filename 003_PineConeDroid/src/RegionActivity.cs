@@ -207,13 +207,15 @@ namespace PineCone.Droid
             base.OnResume();
 
             // This runs on every resume, including the first one after OnCreate. Once a region is
-            // saved, the picker is skipped and the app goes to the splash screen, unless this resume
-            // follows OnNewIntent: then the link's screen, already started, stays on top.
+            // saved, the picker is skipped and the app goes to the screen of the link that started
+            // this screen (once), else to the splash screen, unless this resume follows OnNewIntent:
+            // then the link's screen, already started, stays on top.
             string strValue = PineConeApp.Database(false).ExecuteScalar<string>("SELECT RegionCode FROM Region WHERE RegionID='REG'");
 
             if (!string.IsNullOrEmpty(strValue) && !linkRouted)
             {
-                this.StartActivity(new Intent(this, typeof(SplashActivity)));
+                this.StartActivity(PrepareIntentByDeeplinking(sourceIntent) ?? new Intent(this, typeof(SplashActivity)));
+                sourceIntent = null;
             }
             linkRouted = false;
 

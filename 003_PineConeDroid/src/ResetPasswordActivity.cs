@@ -31,16 +31,37 @@ namespace PineCone.Droid
             fragment = FragmentManager.FindFragmentById(Resource.Id.passwordFragment) as MyProfilePasswordFragment;
             progressBar = FindViewById<InterceptableTouchEventsProgressBar>(Resource.Id.progressBar);
 
-            if ((PasswordResetType)Intent.GetIntExtra(ExtraPasswordResetType, -1) == PasswordResetType.ForceReset)
+            var resetType = (PasswordResetType)Intent.GetIntExtra(ExtraPasswordResetType, -1);
+            if (resetType == PasswordResetType.ForceReset)
             {
                 fragment.PasswordType = MyProfilePasswordFragment.PasswordFlowType.ForceReset;
                 fragment.ShowValidScreen();
+            }
+            else if (resetType == PasswordResetType.EmailLink)
+            {
+                // The link that RegionActivity stored is checked first: valid, the form for the
+                // new password; invalid or used, the fragment's invalid-link message.
+                fragment.PasswordType = MyProfilePasswordFragment.PasswordFlowType.ResetViaEmail;
+                ShowLoading();
+                StartWebOpeartion(DataTransmissionOperation.ValidatePasswordLink, DataProvider.WebService.ValidatePasswordLinkRequest);
             }
         }
 
         protected override void OperationFinishedAction(DataTransmissionResult result)
         {
-            if (result.OperationType == DataTransmissionOperation.PasswordUpdate && result.Status != DataTransmissionStatus.SessionExpired && result.Status != DataTransmissionStatus.SessionExpiredInDays)
+            if (result.OperationType == DataTransmissionOperation.ValidatePasswordLink)
+            {
+                HideLoading();
+                if (result.Status == DataTransmissionStatus.Success)
+                {
+                    fragment.ShowValidScreen();
+                }
+                else
+                {
+                    fragment.ShowInvalidLinkMessage(string.IsNullOrEmpty(result.Message) ? GetString(Resource.String.network_error_msg) : result.Message);
+                }
+            }
+            else if (result.OperationType == DataTransmissionOperation.PasswordUpdate && result.Status != DataTransmissionStatus.SessionExpired && result.Status != DataTransmissionStatus.SessionExpiredInDays)
             {
                 HideLoading();
                 fragment.OnPasswordUpdatedRequestFinished(result.Status == DataTransmissionStatus.Success, string.IsNullOrEmpty(result.Message) ? GetString(Resource.String.network_error_msg) : result.Message);

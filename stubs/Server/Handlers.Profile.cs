@@ -153,22 +153,27 @@ namespace PineCone.Server
             return Done(new EmailUpdateResponse { RequestId = Guid.NewGuid().ToString("N") }, "Your e-mail address has been updated.");
         }
 
-        /// <summary>A change (UPDATE) or a forced reset (FORCERESET) of a signed-in member, who then
-        /// signs in again.</summary>
+        /// <summary>A change (UPDATE) or a forced reset (FORCERESET) of a signed-in member, or a reset
+        /// (RESET) from an e-mailed link; the member then signs in again.</summary>
         private PasswordUpdateResponse PasswordUpdate(PasswordUpdateRequest r)
         {
-            if (r.Operation != PasswordOperation.Update.GetStringAttributeValue() && r.Operation != PasswordOperation.ForceReset.GetStringAttributeValue())
+            // RESET comes from a reset link (Handlers.Reset.cs): no session, no current password; the
+            // request carries the link's ids but not its token.
+            var reset = r.Operation == PasswordOperation.ResetViaEmail.GetStringAttributeValue();
+            if (!reset && r.Operation != PasswordOperation.Update.GetStringAttributeValue() && r.Operation != PasswordOperation.ForceReset.GetStringAttributeValue())
                 return Fail<PasswordUpdateResponse>(WebStatusCode.InvalidDataInput, "Unknown password operation.");
-            var m = SessionMember(r.SessionID, null, r.PanelistId);
+            var m = reset ? ResetLinkMember(r.PanelId, r.PanelistId, r.EmailId) : SessionMember(r.SessionID, null, r.PanelistId);
             if (m == null)
-                return Fail<PasswordUpdateResponse>(WebStatusCode.SessionExpired);
-            if (Decrypt(r.OldPassword) != m.Password)
+                return reset ? Fail<PasswordUpdateResponse>(WebStatusCode.InvalidDataInput, InvalidResetLink) : Fail<PasswordUpdateResponse>(WebStatusCode.SessionExpired);
+            if (!reset && Decrypt(r.OldPassword) != m.Password)
                 return Fail<PasswordUpdateResponse>(WebStatusCode.InvalidDataInput, "Your current password is not correct.");
             var newPassword = Decrypt(r.NewPassword);
             if (Validations.ValidatePassword(newPassword, m.Password, m.UserId) != PasswordValidation.Success)
                 return Fail<PasswordUpdateResponse>(WebStatusCode.InvalidDataInput, "The new password does not follow the password rules.");
             m.Password = newPassword;
             m.ForcedResetPwdFlag = false;
+            // A new password uses up the reset link.
+            m.ResetPwdToken = null;
             foreach (var sid in State.Sessions.Where(s => s.Value.Member == m).Select(s => s.Key).ToList())
                 State.Sessions.Remove(sid);
             return Done(new PasswordUpdateResponse(), "Your password has been changed.");

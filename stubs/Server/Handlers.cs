@@ -22,6 +22,7 @@ namespace PineCone.Server
             MapForgotRoutes();
             MapSurveysRoutes();
             MapProfileRoutes();
+            MapResetRoutes();
         }
 
         private GetPanelResponse GetPanel(GetPanelRequest r)
