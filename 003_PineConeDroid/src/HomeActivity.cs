@@ -93,6 +93,14 @@ namespace PineCone.Droid
             }
         }
 
+        /// <summary>
+        /// A root screen: Back leaves the app, as on the forced screens.
+        /// </summary>
+        public override void OnBackPressed()
+        {
+            CloseApp();
+        }
+
         void OnClick(int buttonId, Func<Intent> next)
         {
             SubscribeBlockingClick(FindViewById(buttonId), (sender, e) => StartActivity(next()));

@@ -71,6 +71,14 @@ namespace PineCone.Droid
             }
         }
 
+        /// <summary>
+        /// A root screen: Back leaves the app, as on the forced screens.
+        /// </summary>
+        public override void OnBackPressed()
+        {
+            CloseApp();
+        }
+
         void ShowErrorText(string errorMessage)
         {
             errorTextView.Visibility = ViewStates.Visible;

@@ -20,6 +20,8 @@ namespace PineCone.Droid
     /// exists is delivered to OnNewIntent instead of creating a new instance.
     /// </summary>
     [Activity(Theme = "@style/Pinecone.AppTheme.NoActionBar", ScreenOrientation = ScreenOrientation.Portrait, LaunchMode = LaunchMode.SingleTask, MainLauncher = true)]
+    [IntentFilter(new[] { Intent.ActionView }, Categories = new[] { Intent.CategoryDefault, Intent.CategoryBrowsable },
+        DataScheme = PineCone.Helper.Constants.DeeplinkDataScheme, DataHost = PineCone.Helper.Constants.DeeplinkHost, DataPathPrefix = PineCone.Helper.Constants.DeeplinkDataPathPrefix)]
     public class RegionActivity : BaseActivity
     {
 
@@ -57,6 +59,7 @@ namespace PineCone.Droid
             base.OnNewIntent(intent);
             sourceIntent = intent;
             StartNexActivity(sourceIntent);
+            sourceIntent = null;
             linkRouted = true;
         }
 

@@ -102,7 +102,8 @@ namespace PineCone.Droid
 
         /// <summary>
         /// A content page's links to the app's own pages open them here; a soft-unsubscribed
-        /// member gets no unsubscribe screen. Any other link loads in the web view.
+        /// member gets no unsubscribe screen; a mailto link goes to the mail app. Any other link
+        /// loads in the web view.
         /// </summary>
         public bool OnHtmlLinkClickHandled(string url)
         {
@@ -129,6 +130,10 @@ namespace PineCone.Droid
                 {
                     next = new Intent(this, typeof(UnsubscribeActivity));
                 }
+            }
+            else if (url.StartsWith(Constants.PageContentHtmlLinkMailTo))
+            {
+                next = new Intent(Intent.ActionSendto, Android.Net.Uri.Parse(url));
             }
             else
             {

@@ -73,7 +73,7 @@ namespace PineCone.Tests
 
         /// <summary>J27.</summary>
         [Fact]
-        public void PushShowsANotificationWhoseTapOpensTheSplashWithTheMessagesData()
+        public void PushShowsANotificationWhoseTapOpensTheSplashWithTheMessagesDataAndItsLink()
         {
             app.PickRegion();
             app.SignIn("anna", "annapass1");
@@ -82,13 +82,14 @@ namespace PineCone.Tests
 
             Assert.DoesNotContain("notification", Device.Push("survey=4702"));
             Assert.DoesNotContain("notification", Device.Push("source=sellelio", "title=Anna", "body=Hello from the chat"));
+            var link = "https://" + Constants.DeeplinkHost + "/#/Surveys";
             Assert.Contains("notification 1: \"New survey\" \"A survey is waiting for you\"",
-                Device.Push("title=New survey", "body=A survey is waiting for you", "survey=4711"));
+                Device.Push("title=New survey", "body=A survey is waiting for you", "EventType=SURVEY", "UrlLink=" + link));
             Assert.Equal("1. \"New survey\": \"A survey is waiting for you\"\n", Device.Notifications());
 
-            Assert.StartsWith("HomeActivity", Device.Tap(1));
+            Assert.StartsWith("SurveysActivity", Device.Tap(1));
             var splash = created.Activities.Single(a => a.GetType().Name == "SplashActivity");
-            Assert.Equal("4711", splash.Intent.GetStringExtra("survey"));
+            Assert.Equal("SURVEY", splash.Intent.GetStringExtra("EventType"));
             Assert.Equal("(no notifications)\n", Device.Notifications());
         }
 

@@ -18,9 +18,9 @@ namespace PineCone.Tests
 
         public void Dispose() => app.Dispose();
 
-        /// <summary>Anna's forgot-password flow by her security question (J10) e-mails the link.
-        /// The later opens come after a sign-in screen that cleared the screens below it, so a new
-        /// RegionActivity routes the link it is started with.</summary>
+        /// <summary>Anna's forgot-password flow by her security question (J10) e-mails the link;
+        /// Back leaves its screen once. The later opens come after a sign-in screen that cleared the
+        /// screens below it, so a new RegionActivity routes the link it is started with.</summary>
         [Fact]
         public void ResetLinkTakesTwoMatchingNewPasswordsOnceThenTheMemberSignsInWithIt()
         {
@@ -35,6 +35,8 @@ namespace PineCone.Tests
             app.TapAgain("nextButton");
             var link = app.server.Outbox.Last().Body.Split('\n').Last();
 
+            Assert.Contains("Please choose a new password.", device.Open(link));
+            Assert.StartsWith("LoginActivity", device.Back());
             var screen = device.Open(link);
             Assert.Contains("Please choose a new password.", screen);
             Assert.DoesNotContain("currentPasswordTitledView", screen);

@@ -151,6 +151,8 @@ namespace PineCone.Tests
             Assert.DoesNotContain("profileButton", home);
             Assert.DoesNotContain("unsubscribeButton", home);
 
+            Assert.StartsWith("(no activity)", device.Back());
+            Assert.StartsWith("HomeActivity", device.Start(data));
             Assert.StartsWith("LoginActivity", device.Click("signOutButton"));
             Assert.StartsWith("LoginActivity", device.Start(data));
         }
@@ -161,7 +163,10 @@ namespace PineCone.Tests
             PickRegion();
             SignIn("anna", "annapass1");
             Assert.StartsWith("RecentActivitiesActivity", device.Open(Link + "RecentActivity"));
+            Assert.StartsWith("HomeActivity", device.Back());
+            Assert.Contains("outside the app", device.Open("https://www.example.org/#/RecentActivity"));
             Assert.StartsWith("LoginActivity", device.Open(Link + "Login"));
+            Assert.StartsWith("(no activity)", device.Back());
             Assert.StartsWith("LoginActivity", device.Open(Link + "Dashboard"));
             Assert.StartsWith("ContactUsActivity", device.Open(Link + "ContactUs"));
         }

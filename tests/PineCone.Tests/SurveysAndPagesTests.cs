@@ -95,6 +95,7 @@ namespace PineCone.Tests
 
             var privacy = Device.Link("about:blank#/Pinecone/PrivacyPolicy");
             Assert.Contains("Your answers are never sold.", privacy);
+            Assert.Contains("outside the app: Intent { act=android.intent.action.SENDTO dat=mailto:help@panel.example }", Device.Link("mailto:help@panel.example"));
             Assert.StartsWith("ContactUsActivity", Device.Link("about:blank#/Pinecone/ContactUs"));
             Device.Back();
             Assert.Contains("url=\"https://www.example.org/phishing\"", Device.Link("https://www.example.org/phishing"));

@@ -1,6 +1,7 @@
 // Stand-in of Mono.Android's manifest attributes. The stand-in host reads them: the [Application]
 // class, the MainLauncher activity and its LaunchMode and NoHistory, [Service] and
-// [BroadcastReceiver] classes and their [IntentFilter] actions.
+// [BroadcastReceiver] classes and their [IntentFilter] actions, and an activity's [IntentFilter]
+// for links (action, scheme, host, path prefix).
 using System;
 using Android.Content.PM;
 using Android.Views;
@@ -48,5 +49,6 @@ namespace Android.App
         public string[] Categories { get; set; }
         public string DataScheme { get; set; }
         public string DataHost { get; set; }
+        public string DataPathPrefix { get; set; }
     }
 }

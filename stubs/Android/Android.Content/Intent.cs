@@ -23,11 +23,14 @@ namespace Android.Content
         public const string ActionBootCompleted = "android.intent.action.BOOT_COMPLETED";
         public const string ActionLocaleChanged = "android.intent.action.LOCALE_CHANGED";
         public const string ActionMain = "android.intent.action.MAIN";
+        public const string ActionSendto = "android.intent.action.SENDTO";
         public const string ActionPowerConnected = "android.intent.action.ACTION_POWER_CONNECTED";
         public const string ActionPowerDisconnected = "android.intent.action.ACTION_POWER_DISCONNECTED";
         public const string ActionTimeSet = "android.intent.action.TIME_SET";
         public const string ActionTimezoneChanged = "android.intent.action.TIMEZONE_CHANGED";
         public const string ActionView = "android.intent.action.VIEW";
+        public const string CategoryBrowsable = "android.intent.category.BROWSABLE";
+        public const string CategoryDefault = "android.intent.category.DEFAULT";
 
         Bundle extras;
 

@@ -124,10 +124,10 @@ namespace Android.StandIn
             top.OnBackPressed();
         });
 
-        // A VIEW intent with the URL reaches the launcher activity, as from a link outside the app.
+        // A VIEW intent with the URL, as from a link outside the app: it reaches the activity whose
+        // filter takes it, else it is outside the app.
         public void Open(string url) => Invoke(() => StartActivity(Application,
-            new Intent(Intent.ActionView, Android.Net.Uri.Parse(url)) { Component = new ComponentName(PackageName, Launcher.FullName) { Type = Launcher } }
-                .AddFlags(ActivityFlags.NewTask)));
+            new Intent(Intent.ActionView, Android.Net.Uri.Parse(url)).AddFlags(ActivityFlags.NewTask)));
 
         // A push message: its "title" and "body" pairs are its notification part, the others its data.
         public void Push(IDictionary<string, string> pairs) => Invoke(() => {

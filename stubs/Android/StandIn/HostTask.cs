@@ -57,9 +57,10 @@ namespace Android.StandIn
                 return type != null && type.IsSubclassOf(typeof(Activity)) ? type
                     : throw new ActivityNotFoundException($"Unable to find explicit activity class {intent.Component.ClassName}");
             }
-            var scheme = intent.DataString?.Split(':')[0];
+            System.Uri.TryCreate(intent.DataString, UriKind.Absolute, out var data);
             return AppTypes.FirstOrDefault(t => t.IsSubclassOf(typeof(Activity)) && t.GetCustomAttributes<IntentFilterAttribute>()
-                .Any(f => f.Actions.Contains(intent.Action) && (f.DataScheme == null || f.DataScheme == scheme)));
+                .Any(f => f.Actions.Contains(intent.Action) && (f.DataScheme == null || f.DataScheme == data?.Scheme)
+                    && (f.DataHost == null || f.DataHost == data?.Host) && (f.DataPathPrefix == null || data?.AbsolutePath.StartsWith(f.DataPathPrefix) == true)));
         }
 
         void Launch(Type type, Intent intent)
