@@ -177,9 +177,20 @@ namespace PineCone.Droid
             {
                 new AlertDialogBuilder(this) { AlertMode = AlertDialogBuilder.AlertType.WebError }
                     .SetPositiveButton(Resource.String.button_ok, (s, e) => { })
-                    .SetMessage(string.IsNullOrEmpty(result.Message) ? GetString(Resource.String.network_error_msg) : result.Message)
+                    .SetMessage(ResultMessage(result))
                     .Show();
             }
+        }
+
+        /// <summary>
+        /// What a request's result shows: the server's own text, which only a success and
+        /// ServerError carry; for any other failure (its message is a diagnostic) the network
+        /// error message.
+        /// </summary>
+        public string ResultMessage(DataTransmissionResult result)
+        {
+            bool serverText = result.Status == DataTransmissionStatus.Success || result.Status == DataTransmissionStatus.ServerError;
+            return serverText && !string.IsNullOrEmpty(result.Message) ? result.Message : GetString(Resource.String.network_error_msg);
         }
 
         public void CloseApp()

@@ -13,10 +13,11 @@ namespace PineCone.Droid
     /// <summary>
     /// Contact-us request screen: the request types come from the server; choosing one that has
     /// an automatic response shows it first; the message must not be empty. Someone who is not
-    /// signed in gives a name and an e-mail.
+    /// signed in gives a name and an e-mail. With chat on, a signed-in member also has the chat
+    /// entry, with the count of unread chat messages while the screen is shown.
     /// </summary>
     [Activity]
-    public class ContactUsActivity : BaseActivity
+    public class ContactUsActivity : BaseActivity, SelleLioManager.IOnSelleLioActionListener
     {
         Spinner requestTypeSpinner;
         HideFirstElementSpinnerAdapter requestTypeAdapter;
@@ -24,6 +25,8 @@ namespace PineCone.Droid
         EditText fullNameEditText;
         EditText emailEditText;
         TextView errorTextView;
+        View chatLayout;
+        TextView chatNotificationTextView;
 
         /// <summary>
         /// The request types in the spinner's order, after its prompt at position 0.
@@ -53,8 +56,44 @@ namespace PineCone.Droid
             }
             SubscribeBlockingClick(FindViewById(Resource.Id.submitButton), OnSubmitButtonClicked);
 
+            // The chat is on when the app created its manager; the member is identified before
+            // the conversations open.
+            chatLayout = FindViewById(Resource.Id.chatLayout);
+            chatNotificationTextView = FindViewById<TextView>(Resource.Id.chatNotificationTextView);
+            chatLayout.Visibility = SelleLioManager != null && DataProvider.IsPanelistLogged ? ViewStates.Visible : ViewStates.Gone;
+            SubscribeBlockingClick(chatLayout, (sender, e) =>
+            {
+                SelleLioManager.InitializeUser();
+                SelleLioManager.ShowConversations();
+            });
+
             ShowLoading();
             StartWebOpeartion(DataTransmissionOperation.ContactUsGetTypes, () => DataProvider.WebService.ContactUsGetTypesRequest());
+        }
+
+        protected override void OnResume()
+        {
+            base.OnResume();
+            if (chatLayout.Visibility == ViewStates.Visible)
+            {
+                SelleLioManager.AddOnSelleLioActionListener(this);
+                SelleLioManager.CheckSelleLioUnreadMessagesCount();
+            }
+        }
+
+        protected override void OnPause()
+        {
+            base.OnPause();
+            SelleLioManager?.RemoveOnSelleLioActionListener(this);
+        }
+
+        public void OnUnreadMessageCountUpdated(int unreadCount)
+        {
+            RunOnUiThread(() =>
+            {
+                chatNotificationTextView.Text = unreadCount.ToString();
+                chatNotificationTextView.Visibility = unreadCount > 0 ? ViewStates.Visible : ViewStates.Gone;
+            });
         }
 
         /// <summary>

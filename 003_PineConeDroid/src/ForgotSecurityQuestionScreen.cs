@@ -152,6 +152,7 @@ namespace PineCone.Droid
 			if (status == DataTransmissionStatus.Success)
 			{
 				emailIsSentScreen.DescriptionText = Activity.GetString(Resource.String.forgot_description_2);
+				emailIsSentScreen.EmailText = null;
 				emailIsSentScreen.OnResume(this);
 			}
 			else

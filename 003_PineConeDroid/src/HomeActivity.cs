@@ -41,7 +41,6 @@ namespace PineCone.Droid
             OnClick(Resource.Id.unsubscribeButton, () => new Intent(this, typeof(UnsubscribeActivity)));
             OnClick(Resource.Id.redeemButton, () => new Intent(this, typeof(WebViewActivity)).PutExtra(ExtraActionBarTitle, GetString(Resource.String.drawer_menu_item_rewards))
                 .PutExtra(WebViewActivity.ExtraWebViewSpecificOption, (int)WebViewActivity.LaunchMode.Redeem));
-            SubscribeBlockingClick(FindViewById(Resource.Id.chatButton), (sender, e) => SelleLioManager.ShowConversations());
             SubscribeBlockingClick(FindViewById(Resource.Id.signOutButton), (sender, e) =>
             {
                 AndroidUtilities.ClearUserData(DataProvider, SelleLioManager);
@@ -55,7 +54,6 @@ namespace PineCone.Droid
                 FindViewById(Resource.Id.profileButton).Visibility = ViewStates.Gone;
                 FindViewById(Resource.Id.unsubscribeButton).Visibility = ViewStates.Gone;
             }
-            FindViewById(Resource.Id.chatButton).Visibility = Constants.IsSelleLioEnabled ? ViewStates.Visible : ViewStates.Gone;
         }
 
         protected override void OnResume()

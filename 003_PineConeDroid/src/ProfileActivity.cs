@@ -78,7 +78,7 @@ namespace PineCone.Droid
         protected override void OperationFinishedAction(DataTransmissionResult result)
         {
             bool isSuccess = result.Status == DataTransmissionStatus.Success;
-            var message = string.IsNullOrEmpty(result.Message) ? GetString(Resource.String.network_error_msg) : result.Message;
+            var message = ResultMessage(result);
 
             if (result.Status == DataTransmissionStatus.SessionExpired || result.Status == DataTransmissionStatus.SessionExpiredInDays)
             {

@@ -58,13 +58,13 @@ namespace PineCone.Droid
                 }
                 else
                 {
-                    fragment.ShowInvalidLinkMessage(string.IsNullOrEmpty(result.Message) ? GetString(Resource.String.network_error_msg) : result.Message);
+                    fragment.ShowInvalidLinkMessage(ResultMessage(result));
                 }
             }
             else if (result.OperationType == DataTransmissionOperation.PasswordUpdate && result.Status != DataTransmissionStatus.SessionExpired && result.Status != DataTransmissionStatus.SessionExpiredInDays)
             {
                 HideLoading();
-                fragment.OnPasswordUpdatedRequestFinished(result.Status == DataTransmissionStatus.Success, string.IsNullOrEmpty(result.Message) ? GetString(Resource.String.network_error_msg) : result.Message);
+                fragment.OnPasswordUpdatedRequestFinished(result.Status == DataTransmissionStatus.Success, ResultMessage(result));
             }
             else
             {

@@ -1425,9 +1425,6 @@ namespace PineCone.Droid {
 			// aapt resource value: 0x7f0701d8
 			public const int aboutButton = 2131165656;
 			
-			// aapt resource value: 0x7f0701d9
-			public const int chatButton = 2131165657;
-			
 			// aapt resource value: 0x7f0701da
 			public const int contactUsButton = 2131165658;
 			

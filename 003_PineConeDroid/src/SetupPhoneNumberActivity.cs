@@ -36,7 +36,7 @@ namespace PineCone.Droid
             if (result.OperationType == DataTransmissionOperation.PhoneUpdate && result.Status != DataTransmissionStatus.SessionExpired && result.Status != DataTransmissionStatus.SessionExpiredInDays)
             {
                 HideLoading();
-                fragment.OnPhoneUpdateOperationFinished(result.Status == DataTransmissionStatus.Success, string.IsNullOrEmpty(result.Message) ? GetString(Resource.String.network_error_msg) : result.Message);
+                fragment.OnPhoneUpdateOperationFinished(result.Status == DataTransmissionStatus.Success, ResultMessage(result));
             }
             else
             {

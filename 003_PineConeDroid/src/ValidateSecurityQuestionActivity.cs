@@ -134,6 +134,8 @@ namespace PineCone.Droid
             {
                 this.securityQuestion.TitleView.Text = question.Text;
             }
+            // The answer starts masked, as the toggle's "Show" says.
+            UpdateShowAnswerViews(false);
         }
 
         void OnValidateSecurityQuestionFinishAction(DataTransmissionStatus status, int code, string message)

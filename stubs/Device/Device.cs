@@ -98,6 +98,16 @@ namespace StandIn
 
         public string Open(string url) => Do(() => Host.Open(url));
 
+        public string Home() => Do(() => Host.Home());
+
+        public string Icon() => Do(() => Host.Icon());
+
+        public string LowMemory() => Do(() => Host.LowMemory());
+
+        // A level by its number or its name (Android.App.TrimMemory).
+        public string Trim(string level)
+            => Enum.TryParse<Android.App.TrimMemory>(level, true, out var value) ? Do(() => Host.TrimMemory(value)) : throw new FormatException("not a trim level: " + level);
+
         // Pairs "key=value"; "title" and "body" make the message's notification part.
         public string Push(params string[] pairs) => Do(() => Host.Push(Pairs(pairs)));
 
@@ -127,10 +137,16 @@ namespace StandIn
             }
         }
 
+        // A repeated key keeps its last value.
         static Dictionary<string, string> Pairs(IEnumerable<string> pairs)
-            => pairs.Select(p => p.Split('=', 2)).ToDictionary(p => p[0], p => p.Length > 1 ? p[1] : "");
+        {
+            var dictionary = new Dictionary<string, string>();
+            foreach (var p in pairs.Select(p => p.Split('=', 2)))
+                dictionary[p[0]] = p.Length > 1 ? p[1] : "";
+            return dictionary;
+        }
 
-        // One command line as DESIGN.md lists them; returns what to print.
+        // One command line as README.md lists them; returns what to print.
         public string Run(string line)
         {
             var words = Regex.Matches(line, "\"((?:[^\"\\\\]|\\\\.)*)\"|(\\S+)").Select(m => m.Value).ToArray();
@@ -151,6 +167,10 @@ namespace StandIn
                 case "date": return Date(DateTime.ParseExact(Arg(1), "yyyy-MM-dd", CultureInfo.InvariantCulture));
                 case "back": return Back();
                 case "open": return Open(Arg(1));
+                case "home": return Home();
+                case "icon": return Icon();
+                case "lowmemory": return LowMemory();
+                case "trim": return Trim(Arg(1));
                 case "push": return Push(words.Skip(1).Select(Unquote).ToArray());
                 case "token": return Token(Arg(1));
                 case "broadcast": return Broadcast(Arg(1), words.Skip(2).Select(Unquote).ToArray());

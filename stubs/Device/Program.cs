@@ -1,5 +1,5 @@
 // The start: dotnet run --project stubs/Device -- [--data DIR] [--reset]
-// Starts the app and reads one command a line from standard input (see DESIGN.md); after each it
+// Starts the app and reads one command a line from standard input (see README.md); after each it
 // prints the screen. It stops at "quit", at the end of the input, or when the app's run ends
 // (exit code 1 when the app crashed).
 using System;

@@ -107,6 +107,15 @@ namespace PineCone.Server
             if (items.Count == 0 || items.Any(i => !household.Contains(i.AttributeCode)))
                 return Fail<DeleteHouseholdResponse>(WebStatusCode.InvalidDataInput, "This is not a member of your household.");
             items.ForEach(i => m.Values.Remove(i.AttributeCode));
+            // The app reads the members from slot 1 up to the first empty one: the later ones close up.
+            var slots = DemographicAttributeExtension.AttributeCodesPairList.Select(p => new[] { p.Item1.NumberString(), p.Item2.NumberString() }).ToList();
+            var kept = slots.Select(slot => slot.Select(code => m.Values.GetValueOrDefault(code)).ToArray()).Where(v => v.Any(x => x != null)).ToList();
+            for (int i = 0; i < slots.Count; i++)
+                for (int j = 0; j < 2; j++)
+                    if (i < kept.Count && kept[i][j] != null)
+                        m.Values[slots[i][j]] = kept[i][j];
+                    else
+                        m.Values.Remove(slots[i][j]);
             return Done(new DeleteHouseholdResponse(), "The household member has been removed.");
         }
 

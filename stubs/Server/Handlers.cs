@@ -84,7 +84,9 @@ namespace PineCone.Server
             if (answers.Any(a => !m.Answers.TryGetValue(a.QuestionId, out var right) || !SameAnswer(right, Decrypt(a.Answer) ?? a.Answer)))
                 return Fail<LoginResponse>(WebStatusCode.InvalidDataInput, "The answer to your security question is not correct.");
             var res = Profile(m, r.LanguageId);
-            res.AskSecQnsFlag = m.AskSecQnsFlag && answers.Count == 0;
+            // As the app's DataProvider.IsValidateSecurityQuestionRequired: a soft-unsubscribed
+            // member is asked no question.
+            res.AskSecQnsFlag = m.AskSecQnsFlag && answers.Count == 0 && !(m.SubscribeFlag == "N" && m.UnsubscriptionType == "SOFT");
             if (!res.AskSecQnsFlag)
             {
                 res.SessionId = Guid.NewGuid().ToString("N");

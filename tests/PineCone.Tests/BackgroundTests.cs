@@ -166,25 +166,22 @@ namespace PineCone.Tests
             Assert.Contains("\"Shift\":\"+ 0d 1h 1m 1s\"", Assert.Single(Values(LogDatabase.DeviceLogEvent.SystemTimeChanged)));
         }
 
-        /// <summary>J31: an AppActive span from foreground to background; RAM rows on low memory and
-        /// on the two most severe trim levels, as Android calls the application.</summary>
+        /// <summary>J31: an AppActive span from foreground to background (the Home button, then the
+        /// app's icon); RAM rows on low memory and on the two most severe trim levels.</summary>
         [Fact]
         public void ForegroundBackgroundAndLowMemoryAreLogged()
         {
+            const string appActiveEnds = "SELECT EndTime FROM Log JOIN DeviceLog USING (Log_Id) WHERE DeviceEvent = 1";
             Device.Start(app.data, reset: true);
-            Assert.Equal(new string[] { null }, Query<string>("SELECT EndTime FROM Log JOIN DeviceLog USING (Log_Id) WHERE DeviceEvent = 1"));
-            Assert.StartsWith("(no activity)", Device.Back());
-            Assert.NotNull(Assert.Single(Query<string>("SELECT EndTime FROM Log JOIN DeviceLog USING (Log_Id) WHERE DeviceEvent = 1")));
-            Device.Open("https://" + Constants.DeeplinkHost + "/#/Login");
-            Assert.Equal(2, Query<string>("SELECT Log_Id FROM DeviceLog WHERE DeviceEvent = 1").Length);
+            Assert.Equal(new string[] { null }, Query<string>(appActiveEnds));
+            Assert.StartsWith("(the home screen: RegionActivity is in the background)", Device.Home());
+            Assert.NotNull(Assert.Single(Query<string>(appActiveEnds)));
+            Assert.StartsWith("RegionActivity", Device.Icon());
+            Assert.Equal(2, Query<string>(appActiveEnds).Length);
 
-            Device.Host.Invoke(() =>
-            {
-                var application = (Application)Application.Context;
-                application.OnLowMemory();
-                application.OnTrimMemory(TrimMemory.RunningLow);
-                application.OnTrimMemory(TrimMemory.Complete);
-            });
+            Device.LowMemory();
+            Device.Trim("RunningLow");
+            Device.Trim("80");
             var ram = Values(LogDatabase.DeviceLogEvent.RAM);
             Assert.Equal(2, ram.Length);
             Assert.Contains(ram, v => v.Contains("\"TrimLevel\":15"));
@@ -192,32 +189,26 @@ namespace PineCone.Tests
         }
 
         /// <summary>J32. Constants.IsSelleLioEnabled is false, a product setting compiled into the
-        /// app: so the test runs what PineConeApp runs when it is true, on the main thread (its
-        /// InitializeSelleLioManager, and InitializeUser as the app does on coming to the foreground
-        /// signed in); the rest is the device's.</summary>
+        /// app: so the test runs what PineConeApp runs when it is true (its
+        /// InitializeSelleLioManager, on the main thread); the rest is the device's, on Contact Us.</summary>
         [Fact]
-        public void ChatManagerIdentifiesTheMemberKeepsTheRestoreIdAndPassesUnreadCounts()
+        public void ChatOnContactUsShowsTheUnreadCountAndOpensForTheIdentifiedMember()
         {
             app.PickRegion();
             app.SignIn("anna", "annapass1");
-            var listenerType = AppType("PineCone.Droid.SelleLioManager+IOnSelleLioActionListener");
-            var listener = DispatchProxy.Create(listenerType, typeof(UnreadCounts));
-            Device.Host.Invoke(() =>
-            {
-                Call(Application.Context, "InitializeSelleLioManager");
-                var manager = Member(Application.Context, "SelleLioManager");
-                Call(manager, "AddOnSelleLioActionListener", listener);
-                Call(manager, "InitializeUser");
-            });
-            Device.Screen();
+            Device.Host.Invoke(() => Call(Application.Context, "InitializeSelleLioManager"));
+
+            Assert.DoesNotContain("notification", Device.Push("source=sellelio", "title=Anna", "body=Hello from the chat"));
+            Assert.Contains("chatNotificationTextView: TextView \"1\"", Device.Click("contactUsButton"));
+            Assert.Contains("chatNotificationTextView: TextView \"2\"", Device.Push("source=sellelio", "title=Anna", "body=Are you there?"));
+
+            Assert.StartsWith("ConversationsActivity", Device.Click("chatLayout"));
             var user = Member(Sdk(), "User");
             Assert.Equal("anna", Member(user, "ExternalId"));
             Assert.Equal(Member(user, "RestoreId"), Prefs()[Constants.PrefsContactUsSelleLioRestoreId]);
 
-            Assert.DoesNotContain("notification", Device.Push("source=sellelio", "title=Anna", "body=Hello from the chat"));
-            Device.Push("source=sellelio", "title=Anna", "body=Are you there?");
-            Assert.Equal(new[] { 1, 2 }, ((UnreadCounts)listener).Counts);
-
+            Device.Back();
+            Device.Back();
             Assert.StartsWith("LoginActivity", Device.Click("signOutButton"));
             Assert.False(Prefs().ContainsKey(Constants.PrefsContactUsSelleLioRestoreId));
             Assert.Null(Member(Member(Sdk(), "User"), "RestoreId"));
@@ -235,18 +226,6 @@ namespace PineCone.Tests
             public void OnActivitySaveInstanceState(Activity activity, Bundle outState) { }
             public void OnActivityStarted(Activity activity) { }
             public void OnActivityStopped(Activity activity) { }
-        }
-
-        /// <summary>A listener of the app's SelleLioManager: keeps each unread count it is given.</summary>
-        public class UnreadCounts : DispatchProxy
-        {
-            public List<int> Counts { get; } = new List<int>();
-
-            protected override object Invoke(MethodInfo targetMethod, object[] args)
-            {
-                Counts.Add((int)args[0]);
-                return null;
-            }
         }
     }
 }

@@ -24,15 +24,24 @@ namespace PineCone.Tests
 
         public void Dispose() => app.Dispose();
 
-        /// <summary>From sign-in to the forgot screen, password chosen, the user id checked.</summary>
-        private string ForgotPassword(string userId)
+        /// <summary>From sign-in to the forgot screen, password chosen, the user id checked; with
+        /// userIdMailed, after anna's user id was mailed and Back led back to the choice.</summary>
+        private string ForgotPassword(string userId, bool userIdMailed = false)
         {
             app.PickRegion();
             device.Click("forgotButton");
+            if (userIdMailed)
+            {
+                device.Click("nextButton");
+                device.Type(Email, "anna@mail.example");
+                device.Click(Next);
+                device.Back();
+                device.Back();
+            }
             device.Check("forgotPasswordRadioButton");
-            device.Click("nextButton");
+            app.TapAgain("nextButton");
             device.Type(UserId, userId);
-            return device.Click(Next);
+            return app.TapAgain(Next);
         }
 
         private string ResetLink(Member m)
@@ -63,12 +72,13 @@ namespace PineCone.Tests
             Assert.Contains("Your user ID is anna.", mail.Body);
         }
 
-        /// <summary>The link carries what Utilities.GetQueryStringData reads and the reset from
-        /// the link sends back: the ids encrypted as the app sends them, the token the member keeps.</summary>
+        /// <summary>After a forgot-user-id mail, whose address the e-mail-sent screen must not keep.
+        /// The link carries what Utilities.GetQueryStringData reads and the reset from the link
+        /// sends back: the ids encrypted as the app sends them, the token the member keeps.</summary>
         [Fact]
         public void ForgotPasswordBySecurityQuestionTakesTheRightAnswerAndMailsAResetLink()
         {
-            Assert.Contains("No account has the user ID you entered.", ForgotPassword("nobody"));
+            Assert.Contains("No account has the user ID you entered.", ForgotPassword("nobody", userIdMailed: true));
             device.Clear(UserId);
             device.Type(UserId, "anna");
             var screen = app.TapAgain(Next);
@@ -78,7 +88,7 @@ namespace PineCone.Tests
             Assert.Contains("What was the name of your first pet?", device.Click("nextButton"));
             device.Type("answerTextView", "Max");
             Assert.Contains("The answer to your security question is not correct.", device.Click("nextButton"));
-            Assert.Empty(server.Outbox);
+            Assert.Single(server.Outbox);
             device.Clear("answerTextView");
             device.Type("answerTextView", "rex");
             Assert.Contains("We have sent you an e-mail with a link to reset your password.", app.TapAgain("nextButton"));

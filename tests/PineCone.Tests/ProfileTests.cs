@@ -86,8 +86,11 @@ namespace PineCone.Tests
             Assert.Equal("09/01/2011", Member("anna").Values["1000"]);
 
             Assert.DoesNotContain("09/01/2011", Device.Click("delete_icon_view"));
-            Assert.False(Member("anna").Values.ContainsKey("1000"));
-            Assert.Equal("07/19/2015", Member("anna").Values["1001"]);
+            Device.Back();
+            Device.Click("profileButton");
+            var household = Device.Click("tab_household");
+            Assert.Contains("\"07/19/2015\"", household);
+            Assert.Contains("\"" + DateTime.Now.ToString("MM'/'dd'/'yyyy", CultureInfo.InvariantCulture) + "\"", household);
         }
 
         [Fact]

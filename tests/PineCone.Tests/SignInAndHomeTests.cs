@@ -75,7 +75,7 @@ namespace PineCone.Tests
             server.Stop();
             var screen = device.Start(data);
             Assert.StartsWith("SplashActivity", screen);
-            Assert.Contains("dialog WebErrorsAlertDialog", screen);
+            Assert.Contains("dialog WebErrorsAlertDialog\n  message: TextView \"The request could not be completed. Please try again.\"", screen);
         }
 
         [Fact]
@@ -97,11 +97,18 @@ namespace PineCone.Tests
             Assert.Contains("In which city were you born?", screen);
 
             Assert.Contains("Please provide an answer", device.Click("validateButton"));
-            device.Type("securityQuestion", "Porto");
+            Assert.Contains("EditText \"•••••\"\n  showAnswerTextView: TextView \"Show\"", device.Type("securityQuestion", "Porto"));
+            Assert.Contains("EditText \"Porto\"\n  showAnswerTextView: TextView \"Hide\"", device.Click("showAnswerTextView"));
             Assert.Contains("The answer to your security question is not correct.", TapAgain("validateButton"));
             device.Clear("securityQuestion");
             device.Type("securityQuestion", "Lisbon");
             Assert.StartsWith("HomeActivity", TapAgain("validateButton"));
+
+            // A soft-unsubscribed member is asked no question (DataProvider.IsValidateSecurityQuestionRequired).
+            Member("ben").SubscribeFlag = "N";
+            Member("ben").UnsubscriptionType = "SOFT";
+            device.Click("signOutButton");
+            Assert.StartsWith("HomeActivity", SignIn("ben", "benpass1"));
         }
 
         [Fact]

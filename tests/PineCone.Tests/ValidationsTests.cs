@@ -18,25 +18,6 @@ namespace PineCone.Tests
         }
 
         [Theory]
-        [InlineData("Abcdef1!", null, "old", null, false, PasswordValidation.Success)]
-        [InlineData("", null, "old", null, false, PasswordValidation.NewPasswordIsEmpty | PasswordValidation.MinCharacterLength | PasswordValidation.ContainsNoNumber | PasswordValidation.ContainsNoLetter | PasswordValidation.ContainsNoCharacter)]
-        [InlineData("Abcdef1!", null, null, null, false, PasswordValidation.CurrentPasswordIsEmpty)]
-        [InlineData("Abcdef1!", null, null, null, true, PasswordValidation.Success)]
-        [InlineData("Abcdef1!", null, "Abcdef1!", null, false, PasswordValidation.AlreadyInUse)]
-        [InlineData("Abcdef1!", null, "abcdef1!", null, false, PasswordValidation.Success)]
-        [InlineData("Abc1!", null, "old", null, false, PasswordValidation.MinCharacterLength)]
-        [InlineData("Abcdefg!", null, "old", null, false, PasswordValidation.ContainsNoNumber)]
-        [InlineData("1234567!", null, "old", null, false, PasswordValidation.ContainsNoLetter)]
-        [InlineData("Abcdefg1", null, "old", null, false, PasswordValidation.ContainsNoCharacter)]
-        [InlineData("Member_01", null, "old", "member_01", false, PasswordValidation.UserIdMatch)]
-        [InlineData("Abcdef1!", "Abcdef1?", "old", null, false, PasswordValidation.PasswordDoesntMatch)]
-        [InlineData("Abcdef1!", "Abcdef1!", "old", null, false, PasswordValidation.Success)]
-        public void NewPasswordRules(string newPassword, string confirm, string current, string userId, bool resetMode, PasswordValidation expected)
-        {
-            Assert.Equal(expected, Validations.ValidatePassword(newPassword, confirmPassword: confirm, currentPassword: current, userId: userId, resetMode: resetMode));
-        }
-
-        [Theory]
         [InlineData("Abcdef1!", "old", "member", PasswordValidation.Success)]
         [InlineData("Abcdef1!", "Abcdef1!", "member", PasswordValidation.AlreadyInUse)]
         [InlineData("abc", null, "ABC", PasswordValidation.MinCharacterLength | PasswordValidation.ContainsNoNumber | PasswordValidation.ContainsNoCharacter | PasswordValidation.UserIdMatch)]

@@ -99,7 +99,13 @@ namespace Android.Text
 
         public SpannableString(ICharSequence source) : base(source) { }
 
-        public void SetSpan(Java.Lang.Object what, int start, int end, SpanTypes flags) => AddSpan(what, start, end);
+        // As on Android, a span outside the text throws.
+        public void SetSpan(Java.Lang.Object what, int start, int end, SpanTypes flags)
+        {
+            if (start < 0 || end > Length() || start > end)
+                throw new Java.Lang.IndexOutOfBoundsException($"setSpan ({start} ... {end}) is outside the text of length {Length()}");
+            AddSpan(what, start, end);
+        }
     }
 
     sealed class EditableText : SpannedText, IEditable

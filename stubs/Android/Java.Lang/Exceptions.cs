@@ -43,4 +43,9 @@ namespace Java.Lang
     {
         public ClassCastException(string message) : base(message) { }
     }
+
+    public class IndexOutOfBoundsException : RuntimeException
+    {
+        public IndexOutOfBoundsException(string message) : base(message) { }
+    }
 }

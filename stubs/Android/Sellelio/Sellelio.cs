@@ -75,7 +75,6 @@ namespace Com.Sellelio.Consumer.Sdk
             LocalBroadcastManager.GetInstance(context).SendBroadcast(new Intent(MessageCountChanged));
         }
 
-        // The conversations screen (blank in the stand-in): its opening is counted.
         // Opens the SDK's conversations screen: a blank stand-in screen.
         public static void ShowConversations(Context context)
         {

@@ -114,8 +114,13 @@ namespace Android.StandIn
             Application.host = this;
             Application.Context = Application;
             Application.OnCreate();
+            StartActivity(Application, LauncherIntent());
+        }
+
+        Intent LauncherIntent()
+        {
             var launcher = Launcher ?? throw new InvalidOperationException("The app has no [Activity(MainLauncher = true)]");
-            StartActivity(Application, new Intent(Intent.ActionMain) { Component = new ComponentName(PackageName, launcher.FullName) { Type = launcher } });
+            return new Intent(Intent.ActionMain) { Component = new ComponentName(PackageName, launcher.FullName) { Type = launcher } };
         }
 
         internal Type Launcher => AppTypes.FirstOrDefault(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);

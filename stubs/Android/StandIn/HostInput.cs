@@ -124,6 +124,28 @@ namespace Android.StandIn
             top.OnBackPressed();
         });
 
+        // The phone's Home button: the activity on top is paused and stopped, its task kept.
+        public void Home() => Invoke(() => {
+            var top = Top ?? throw new DeviceInputException("no activity is on the screen");
+            if (top.LifecycleState == Activity.State.Resumed)
+                top.PerformPause();
+            if (top.LifecycleState == Activity.State.Paused)
+                top.PerformStop();
+        });
+
+        // The app's icon: its task comes back to the front, or with none the launcher activity starts.
+        public void Icon() => Invoke(() => {
+            if (Top != null)
+                Resume(Top);
+            else
+                StartActivity(Application, LauncherIntent());
+        });
+
+        // The system reports low memory, or a trim level, to the application.
+        public void LowMemory() => Invoke(() => Application.OnLowMemory());
+
+        public void TrimMemory(TrimMemory level) => Invoke(() => Application.OnTrimMemory(level));
+
         // A VIEW intent with the URL, as from a link outside the app: it reaches the activity whose
         // filter takes it, else it is outside the app.
         public void Open(string url) => Invoke(() => StartActivity(Application,

@@ -1,4 +1,5 @@
-// Part of the stand-in host: the screen print. The top activity's class, then each shown view that
+// Part of the stand-in host: the screen print. The top activity's class (or the home screen, when
+// the Home button sent the app to the background), then each shown view that
 // has an id or text, indented by nesting: "id: Type" with its text, hint, checked state, selected
 // item (and a spinner's items), date, a web view's URL and page text, "disabled"; the rows of a
 // list or recycler view as [n]. Then each shown dialog with its views, the toasts and other
@@ -30,6 +31,8 @@ namespace Android.StandIn
             var top = Top;
             if (top == null)
                 text.AppendLine("(no activity)");
+            else if (top.LifecycleState == Android.App.Activity.State.Stopped)
+                text.AppendLine($"(the home screen: {top.GetType().Name} is in the background)");
             else {
                 text.AppendLine(top.GetType().Name);
                 Print(text, top.Content, 0);
