@@ -32,8 +32,6 @@ namespace Android.App
 
         public Application Application { get; private set; }
 
-        public bool IsFinishing => Finishing;
-
         public bool IsDestroyed => LifecycleState == State.Destroyed;
 
         public FragmentManager FragmentManager => fragmentManager ??= new FragmentManager(this);

@@ -133,8 +133,6 @@ namespace Android.App
 
         public Fragment FindFragmentById(int id) => added.LastOrDefault(f => f.Id == id);
 
-        public Fragment FindFragmentByTag(string tag) => added.LastOrDefault(f => f.Tag == tag);
-
         public bool ExecutePendingTransactions()
         {
             bool any = false;

@@ -76,8 +76,6 @@ namespace Android.App
         public void Notify(int id, Notification notification) => host.Notify(id, notification);
 
         public void Cancel(int id) => host.CancelNotification(id);
-
-        public void CancelAll() => host.CancelNotification(null);
     }
 
     public class ActivityManager : Java.Lang.Object

@@ -82,10 +82,6 @@ namespace Android.Content
 
         public virtual Java.IO.File FilesDir => new Java.IO.File(StandInHost.DataPath("files"));
 
-        public virtual Java.IO.File CacheDir => new Java.IO.File(StandInHost.DataPath("cache"));
-
-        public virtual Java.IO.File GetDatabasePath(string name) => new Java.IO.File(System.IO.Path.Combine(StandInHost.DataPath("databases"), name));
-
         public virtual Java.IO.File GetExternalFilesDir(string type)
             => new Java.IO.File(StandInHost.DataPath(new[] { "sdcard", "Android", "data", PackageName, "files", type }.Where(p => p != null).ToArray()));
 

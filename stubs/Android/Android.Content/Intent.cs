@@ -106,15 +106,9 @@ namespace Android.Content
             return this;
         }
 
-        public bool HasExtra(string name) => extras?.ContainsKey(name) == true;
-
         public string GetStringExtra(string name) => extras?.GetString(name);
 
         public int GetIntExtra(string name, int defaultValue) => extras == null ? defaultValue : extras.GetInt(name, defaultValue);
-
-        public long GetLongExtra(string name, long defaultValue) => extras == null ? defaultValue : extras.GetLong(name, defaultValue);
-
-        public bool GetBooleanExtra(string name, bool defaultValue) => extras == null ? defaultValue : extras.GetBoolean(name, defaultValue);
 
         public override string ToString()
             => "Intent { " + string.Join(" ", new[] { Action == null ? null : "act=" + Action, Data == null ? null : "dat=" + Data,

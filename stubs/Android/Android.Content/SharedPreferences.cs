@@ -1,6 +1,6 @@
 // Stand-in of Mono.Android's ISharedPreferences and its editor. A name's preferences are kept in
 // <data folder>/shared_prefs/<name>.json (each value tagged with its type, as Android's XML file
-// does), written on Commit and Apply.
+// does), written on Commit.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -13,26 +13,20 @@ namespace Android.Content
 {
     public interface ISharedPreferences : IJavaObject
     {
-        IDictionary<string, object> All { get; }
         bool Contains(string key);
         ISharedPreferencesEditor Edit();
         bool GetBoolean(string key, bool defValue);
-        float GetFloat(string key, float defValue);
         int GetInt(string key, int defValue);
-        long GetLong(string key, long defValue);
         string GetString(string key, string defValue);
         ICollection<string> GetStringSet(string key, ICollection<string> defValues);
     }
 
     public interface ISharedPreferencesEditor : IJavaObject
     {
-        void Apply();
         ISharedPreferencesEditor Clear();
         bool Commit();
         ISharedPreferencesEditor PutBoolean(string key, bool value);
-        ISharedPreferencesEditor PutFloat(string key, float value);
         ISharedPreferencesEditor PutInt(string key, int value);
-        ISharedPreferencesEditor PutLong(string key, long value);
         ISharedPreferencesEditor PutString(string key, string value);
         ISharedPreferencesEditor PutStringSet(string key, ICollection<string> values);
         ISharedPreferencesEditor Remove(string key);
@@ -62,8 +56,6 @@ namespace Android.Content
             }
         }
 
-        public IDictionary<string, object> All { get { lock (values) return new Dictionary<string, object>(values); } }
-
         public bool Contains(string key) { lock (values) return values.ContainsKey(key); }
 
         public ISharedPreferencesEditor Edit() => new Editor(this);
@@ -79,9 +71,7 @@ namespace Android.Content
         }
 
         public bool GetBoolean(string key, bool defValue) => Get(key, defValue);
-        public float GetFloat(string key, float defValue) => Get(key, defValue);
         public int GetInt(string key, int defValue) => Get(key, defValue);
-        public long GetLong(string key, long defValue) => Get(key, defValue);
         public string GetString(string key, string defValue) => Get(key, defValue);
 
         public ICollection<string> GetStringSet(string key, ICollection<string> defValues)
@@ -130,8 +120,6 @@ namespace Android.Content
                 return this;
             }
 
-            public void Apply() => Commit();
-
             public ISharedPreferencesEditor Clear()
             {
                 clear = true;
@@ -145,9 +133,7 @@ namespace Android.Content
             }
 
             public ISharedPreferencesEditor PutBoolean(string key, bool value) => Put(key, value);
-            public ISharedPreferencesEditor PutFloat(string key, float value) => Put(key, value);
             public ISharedPreferencesEditor PutInt(string key, int value) => Put(key, value);
-            public ISharedPreferencesEditor PutLong(string key, long value) => Put(key, value);
             public ISharedPreferencesEditor PutString(string key, string value) => Put(key, value);
             public ISharedPreferencesEditor PutStringSet(string key, ICollection<string> values) => Put(key, values == null ? null : new HashSet<string>(values));
             public ISharedPreferencesEditor Remove(string key) => Put(key, Removed);

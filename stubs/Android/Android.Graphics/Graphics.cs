@@ -8,11 +8,6 @@ namespace Android.Graphics
 
         public Color(int argb) { this.argb = argb; }
 
-        public byte A => (byte)(argb >> 24);
-        public byte R => (byte)(argb >> 16);
-        public byte G => (byte)(argb >> 8);
-        public byte B => (byte)argb;
-
         public int ToArgb() => argb;
 
         public override string ToString() => $"#{argb:X8}";

@@ -21,9 +21,7 @@ namespace Android.Net
         internal NetworkInfo() { }
 
         public bool IsConnected => true;
-        public bool IsConnectedOrConnecting => true;
         public ConnectivityType Type => ConnectivityType.Wifi;
-        public string TypeName => "WIFI";
         public string SubtypeName => "";
     }
 }
@@ -34,8 +32,6 @@ namespace Android.Net.Wifi
     {
         internal WifiManager() { }
 
-        public bool IsWifiEnabled => true;
-
         public WifiInfo ConnectionInfo { get; } = new WifiInfo();
     }
 
@@ -45,7 +41,6 @@ namespace Android.Net.Wifi
 
         public int Rssi => -55;
         public int LinkSpeed => 72;
-        public string SSID => "\"StandIn\"";
     }
 }
 
@@ -61,8 +56,6 @@ namespace Android.Telephony
     {
         internal TelephonyManager() { }
 
-        public string NetworkOperatorName => "Android";
         public NetworkType NetworkType => NetworkType.Lte;
-        public string SimCountryIso => "us";
     }
 }

@@ -19,8 +19,6 @@ namespace Android.OS
                 PutAll(b);
         }
 
-        public bool IsEmpty => values.Count == 0;
-
         public int Size() => values.Count;
 
         public bool ContainsKey(string key) => values.ContainsKey(key);
@@ -60,12 +58,6 @@ namespace Android.OS
         public int GetInt(string key, int defaultValue) => Get(key, defaultValue);
 
         public void PutInt(string key, int value) => values[key] = value;
-
-        public long GetLong(string key) => Get(key, 0L);
-
-        public long GetLong(string key, long defaultValue) => Get(key, defaultValue);
-
-        public void PutLong(string key, long value) => values[key] = value;
 
         public IParcelable[] GetParcelableArray(string key) => Get<IParcelable[]>(key, null);
 

@@ -16,8 +16,6 @@ namespace Android.OS
         {
             public long Due, Seq;
             public Action Action;
-            public Handler Owner;
-            public int What = int.MinValue;
         }
 
         readonly object gate = new object();
@@ -44,25 +42,18 @@ namespace Android.OS
 
         internal bool HasQuit { get { lock (gate) return quit; } }
 
-        internal void Post(Action action, long delayMillis = 0, Handler owner = null, int what = int.MinValue)
+        internal void Post(Action action, long delayMillis = 0)
         {
             lock (gate) {
                 if (quit)
                     return;
-                var item = new Item { Due = Now + Math.Max(0, delayMillis), Seq = ++seq, Action = action, Owner = owner, What = what };
+                var item = new Item { Due = Now + Math.Max(0, delayMillis), Seq = ++seq, Action = action };
                 int at = queue.FindIndex(i => i.Due > item.Due);
                 queue.Insert(at < 0 ? queue.Count : at, item);
                 if (delayMillis <= 0)
                     lastActivity = Now;
                 Monitor.PulseAll(gate);
             }
-        }
-
-        // Removes the handler's items (all, or those of one message code).
-        internal void Remove(Handler owner, int? what)
-        {
-            lock (gate)
-                queue.RemoveAll(i => i.Owner == owner && (what == null || i.What == what));
         }
 
         internal void Quit()
@@ -160,28 +151,15 @@ namespace Android.OS
 
         public bool Post(Action action)
         {
-            looper?.Post(action, 0, this);
+            looper?.Post(action);
             return looper != null;
         }
-
-        public bool PostDelayed(Action action, long delayMillis)
-        {
-            looper?.Post(action, delayMillis, this);
-            return looper != null;
-        }
-
-        public bool SendEmptyMessage(int what) => SendEmptyMessageDelayed(what, 0);
 
         public bool SendEmptyMessageDelayed(int what, long delayMillis)
         {
-            looper?.Post(() => HandleMessage(new Message { What = what }), delayMillis, this, what);
+            looper?.Post(() => HandleMessage(new Message { What = what }), delayMillis);
             return looper != null;
         }
-
-        public void RemoveMessages(int what) => looper?.Remove(this, what);
-
-        // With a null token, every pending callback and message of this handler.
-        public void RemoveCallbacksAndMessages(Java.Lang.Object token) => looper?.Remove(this, null);
 
         public virtual void HandleMessage(Message msg) { }
     }

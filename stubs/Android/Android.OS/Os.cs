@@ -23,7 +23,6 @@ namespace Android.OS
     {
         public static string Model => "Pixel 3";
         public static string Manufacturer => "Google";
-        public static string Brand => "google";
         public static string Display => "PQ3A.190801.002";
 
         public static class VERSION
@@ -38,8 +37,6 @@ namespace Android.OS
     {
         // Milliseconds since this machine started.
         public static long ElapsedRealtime() => System.Environment.TickCount64;
-
-        public static long UptimeMillis() => System.Environment.TickCount64;
     }
 
     public static class Process
@@ -56,11 +53,7 @@ namespace Android.OS
 
     public static class Environment
     {
-        public const string MediaMounted = "mounted";
-
         public static Java.IO.File ExternalStorageDirectory => new Java.IO.File(Host.Current.DataPath("sdcard"));
-
-        public static string ExternalStorageState => MediaMounted;
     }
 
     // The file system of this machine that holds the path.

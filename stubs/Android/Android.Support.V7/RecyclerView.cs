@@ -29,11 +29,7 @@ namespace Android.Support.V7.Widget
             ScheduleLayout();
         }
 
-        public Adapter GetAdapter() => adapter;
-
         public void SetLayoutManager(LayoutManager layout) => this.layout = layout;
-
-        public LayoutManager GetLayoutManager() => layout;
 
         public void AddItemDecoration(ItemDecoration decor) { }
 
@@ -63,8 +59,6 @@ namespace Android.Support.V7.Widget
             public virtual int GetItemViewType(int position) => 0;
 
             public void NotifyDataSetChanged() => Changed?.Invoke();
-
-            public void NotifyItemChanged(int position) => Changed?.Invoke();
         }
 
         public abstract class ViewHolder : Java.Lang.Object
@@ -76,8 +70,6 @@ namespace Android.Support.V7.Widget
             public int ItemViewType { get; internal set; }
 
             public int AdapterPosition { get; internal set; } = -1;
-
-            public int LayoutPosition => AdapterPosition;
         }
 
         public abstract class LayoutManager : Java.Lang.Object { }

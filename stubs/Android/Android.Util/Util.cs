@@ -6,15 +6,8 @@ namespace Android.Util
 {
     public interface IAttributeSet : IJavaObject
     {
-        int AttributeCount { get; }
-        string GetAttributeName(int index);
-        string GetAttributeValue(int index);
         // The attribute's text as written in the layout ("@string/x" stays as it is).
         string GetAttributeValue(string namespaceURI, string name);
-        bool GetAttributeBooleanValue(string namespaceURI, string attribute, bool defaultValue);
-        int GetAttributeIntValue(string namespaceURI, string attribute, int defaultValue);
-        // The id of a "@kind/name" reference.
-        int GetAttributeResourceValue(string namespaceURI, string attribute, int defaultValue);
     }
 
     public enum ComplexUnitType
@@ -26,9 +19,5 @@ namespace Android.Util
 
     public class DisplayMetrics : Java.Lang.Object
     {
-        public float Density => 2.75f;
-        public float ScaledDensity => 2.75f;
-        public int WidthPixels => 1080;
-        public int HeightPixels => 2160;
     }
 }

@@ -24,19 +24,10 @@ namespace Android.Views.InputMethods
         NotAlways = 2,
     }
 
-    [Flags]
-    public enum ShowFlags
-    {
-        Implicit = 1,
-        Forced = 2,
-    }
-
     public class InputMethodManager : Java.Lang.Object
     {
         internal InputMethodManager() { }
 
         public bool HideSoftInputFromWindow(IBinder windowToken, HideSoftInputFlags flags) => true;
-
-        public bool ShowSoftInput(View view, ShowFlags flags) => true;
     }
 }

@@ -159,22 +159,7 @@ namespace Android.Views
             return parent.GenerateLayoutParams(Size("layout_width"), Size("layout_height"));
         }
 
-        public int AttributeCount => attributes.Length;
-
-        public string GetAttributeName(int index) => attributes[index].Name.LocalName;
-
-        public string GetAttributeValue(int index) => attributes[index].Value;
-
         public string GetAttributeValue(string namespaceURI, string name)
             => attributes.FirstOrDefault(a => a.Name.LocalName == name && a.Name.NamespaceName == (namespaceURI ?? ""))?.Value;
-
-        public bool GetAttributeBooleanValue(string namespaceURI, string attribute, bool defaultValue)
-            => bool.TryParse(GetAttributeValue(namespaceURI, attribute), out var b) ? b : defaultValue;
-
-        public int GetAttributeIntValue(string namespaceURI, string attribute, int defaultValue)
-            => int.TryParse(GetAttributeValue(namespaceURI, attribute), out var i) ? i : defaultValue;
-
-        public int GetAttributeResourceValue(string namespaceURI, string attribute, int defaultValue)
-            => Table.Reference(GetAttributeValue(namespaceURI, attribute)) ?? defaultValue;
     }
 }

@@ -37,7 +37,6 @@ namespace Android.Views
         public const int NoId = -1;
 
         IOnTouchListener touchListener;
-        IOnClickListener clickListener;
         EventHandler click;
         bool focused;
         Binder windowToken;
@@ -101,21 +100,14 @@ namespace Android.Views
 
         public event EventHandler<FocusChangeEventArgs> FocusChange;
 
-        public void SetOnClickListener(IOnClickListener l)
-        {
-            clickListener = l;
-            Clickable |= l != null;
-        }
-
         public void SetOnTouchListener(IOnTouchListener l) => touchListener = l;
 
         internal bool HasTouchListener => touchListener != null;
 
         public virtual bool PerformClick()
         {
-            clickListener?.OnClick(this);
             click?.Invoke(this, EventArgs.Empty);
-            return clickListener != null || click != null;
+            return click != null;
         }
 
         // The touch listener first; if it does not take the event, OnTouchEvent.
@@ -175,12 +167,6 @@ namespace Android.Views
             return true;
         }
 
-        public bool PostDelayed(Action action, long delayMillis)
-        {
-            Context?.StandInHost?.Post(action, delayMillis);
-            return true;
-        }
-
         // A view whose children come from an adapter makes them on the next pass of the main queue,
         // as Android lays views out then.
         internal void ScheduleLayout()
@@ -196,8 +182,6 @@ namespace Android.Views
         }
 
         internal virtual void Layout() { }
-
-        public void Invalidate() { }
 
         public void SetBackgroundResource(int resid) { }
 
@@ -222,11 +206,6 @@ namespace Android.Views
         public interface IOnTouchListener : IJavaObject
         {
             bool OnTouch(View v, MotionEvent e);
-        }
-
-        public interface IOnClickListener : IJavaObject
-        {
-            void OnClick(View v);
         }
 
         public class FocusChangeEventArgs : EventArgs

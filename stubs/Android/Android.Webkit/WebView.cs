@@ -1,5 +1,5 @@
 // Stand-in of Mono.Android's WebView, WebSettings and WebViewClient. A web view keeps the URL and
-// the page text it was given (LoadData's HTML as text; nothing is fetched for LoadUrl)
+// the page text it was given (LoadDataWithBaseURL's HTML as text; nothing is fetched for LoadUrl)
 // and tells its client that the page started and finished. The device's "link <url>" taps a link:
 // the client's ShouldOverrideUrlLoading decides, else the view loads the URL.
 using System;
@@ -15,7 +15,6 @@ namespace Android.Webkit
 {
     public class WebView : ViewGroup
     {
-        readonly Stack<string> history = new Stack<string>();
         WebViewClient client;
 
         public WebView(Context context) : base(context) { }
@@ -32,27 +31,15 @@ namespace Android.Webkit
 
         public void LoadUrl(string url) => Load(url, "");
 
-        public void LoadData(string data, string mimeType, string encoding) => Load("data:" + mimeType, data);
-
         public void LoadDataWithBaseURL(string baseUrl, string data, string mimeType, string encoding, string historyUrl)
             => Load(baseUrl ?? "about:blank", data);
 
         void Load(string url, string html)
         {
-            if (Url != null)
-                history.Push(Url);
             Url = url;
             PageText = Html.FromHtml(html ?? "", FromHtmlOptions.ModeLegacy).ToString();
             Post(() => client?.OnPageStarted(this, url, null));
             Post(() => client?.OnPageFinished(this, url));
-        }
-
-        public bool CanGoBack() => history.Count > 0;
-
-        public void GoBack()
-        {
-            if (history.Count > 0)
-                Url = history.Pop();
         }
 
         // A tap on a link to the URL.
@@ -68,8 +55,6 @@ namespace Android.Webkit
         internal WebSettings() { }
 
         public bool JavaScriptEnabled { get; set; }
-
-        public bool DomStorageEnabled { get; set; }
     }
 
     public enum ClientError

@@ -81,8 +81,6 @@ namespace Android.Widget
 
         public virtual int SelectedItemPosition => InvalidPosition;
 
-        public Java.Lang.Object SelectedItem => SelectedItemPosition >= 0 ? RawAdapter?.GetItem(SelectedItemPosition) : null;
-
         public virtual void SetSelection(int position) { }
 
         public bool PerformItemClick(View view, int position, long id)

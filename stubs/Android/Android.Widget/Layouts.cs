@@ -1,7 +1,6 @@
 // Stand-in of Mono.Android's layouts and simple widgets: LinearLayout, RelativeLayout,
 // FrameLayout, ScrollView, HorizontalScrollView (no scrolling: every child is on the screen),
-// ImageView, ImageButton, ProgressBar, DatePicker, and Toast (kept by the host for the next screen
-// print).
+// ImageView, ImageButton, ProgressBar and DatePicker.
 using System;
 using Android.Content;
 using Android.Graphics.Drawables;
@@ -88,10 +87,6 @@ namespace Android.Widget
         public ImageView(Context context) : base(context) { }
 
         public ImageView(Context context, IAttributeSet attrs) : base(context, attrs) { }
-
-        public void SetImageResource(int resId) { }
-
-        public void SetImageDrawable(Drawable drawable) { }
     }
 
     public class ImageButton : ImageView
@@ -142,29 +137,5 @@ namespace Android.Widget
         {
             void OnDateChanged(DatePicker view, int year, int monthOfYear, int dayOfMonth);
         }
-    }
-
-    public enum ToastLength
-    {
-        Short = 0,
-        Long = 1,
-    }
-
-    public class Toast : Java.Lang.Object
-    {
-        readonly Context context;
-        readonly string text;
-
-        Toast(Context context, string text)
-        {
-            this.context = context;
-            this.text = text;
-        }
-
-        public static Toast MakeText(Context context, string text, ToastLength duration) => new Toast(context, text);
-
-        public static Toast MakeText(Context context, int resId, ToastLength duration) => new Toast(context, context.GetString(resId));
-
-        public void Show() => context.StandInHost.Toast(text);
     }
 }

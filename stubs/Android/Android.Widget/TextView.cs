@@ -85,13 +85,6 @@ namespace Android.Widget
             AfterTextChanged?.Invoke(this, new AfterTextChangedEventArgs(new EditableText(value)));
         }
 
-        internal bool OnEditorAction(ImeAction action)
-        {
-            var args = new EditorActionEventArgs(true, action, null);
-            EditorAction?.Invoke(this, args);
-            return EditorAction != null && args.Handled;
-        }
-
         public void SetTextColor(Color color) { }
 
         public void SetTextSize(ComplexUnitType unit, float size) { }

@@ -19,14 +19,6 @@ namespace Java.IO
 
         public bool Exists() => System.IO.File.Exists(path) || Directory.Exists(path);
 
-        public bool Mkdirs()
-        {
-            if (Exists())
-                return false;
-            Directory.CreateDirectory(path);
-            return true;
-        }
-
         public override string ToString() => path;
     }
 }

@@ -10,7 +10,6 @@ namespace Java.Interop
         public JniObjectReference(IntPtr handle) { Handle = handle; }
 
         public IntPtr Handle { get; }
-        public bool IsValid => Handle != IntPtr.Zero;
     }
 
     // Same layout as Android.Runtime.JValue, so the VM reads both alike.

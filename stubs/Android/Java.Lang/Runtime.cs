@@ -15,10 +15,6 @@ namespace Java.Lang
         public long TotalMemory() => Math.Max(GC.GetGCMemoryInfo().HeapSizeBytes, GC.GetTotalMemory(false));
 
         public long FreeMemory() => Math.Max(0, TotalMemory() - GC.GetTotalMemory(false));
-
-        public long MaxMemory() => GC.GetGCMemoryInfo().TotalAvailableMemoryBytes;
-
-        public int AvailableProcessors() => Environment.ProcessorCount;
     }
 
     public class ClassLoader : Object { }

@@ -1,6 +1,6 @@
 // The stand-in host: what runs the app in place of Android. Not a Xamarin type; the device
 // (stubs/Device) drives it. One host is one run of the app: its main thread (a Looper with its
-// SynchronizationContext), the Application, the task of activities and their dialogs, toasts,
+// SynchronizationContext), the Application, the task of activities and their dialogs,
 // notifications, services, broadcast receivers, shared preferences and the device's data folder.
 // Host.Start of a second run stops the first one and resets the stand-in's static state.
 using System;

@@ -2,7 +2,7 @@
 // the Home button sent the app to the background), then each shown view that
 // has an id or text, indented by nesting: "id: Type" with its text, hint, checked state, selected
 // item (and a spinner's items), date, a web view's URL and page text, "disabled"; the rows of a
-// list or recycler view as [n]. Then each shown dialog with its views, the toasts and other
+// list or recycler view as [n]. Then each shown dialog with its views, the
 // notices since the last print, the notifications notified since then, and the end of the run.
 using System.Linq;
 using System.Text;

@@ -114,11 +114,11 @@ namespace Android.StandIn
             }
         }
 
-        internal void CancelNotification(int? id)
+        internal void CancelNotification(int id)
         {
             lock (notifications) {
-                notifications.RemoveAll(n => id == null || n.Id == id);
-                newNotifications.RemoveAll(n => id == null || n.Id == id);
+                notifications.RemoveAll(n => n.Id == id);
+                newNotifications.RemoveAll(n => n.Id == id);
             }
         }
     }

@@ -39,8 +39,6 @@ namespace Android.StandIn
                 notices.Add(line);
         }
 
-        internal void Toast(string text) => Notice("toast " + Quote(text));
-
         internal void StartActivity(Context from, Intent intent)
         {
             var type = ResolveActivity(intent);

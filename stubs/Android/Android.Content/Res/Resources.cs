@@ -35,8 +35,6 @@ namespace Android.Content.Res
 
         public float GetDimension(int id) => table.Dimension(id);
 
-        public int GetDimensionPixelSize(int id) => (int)(GetDimension(id) + 0.5f);
-
         public Drawable GetDrawable(int id) => new Drawable();
 
         public class Theme : Java.Lang.Object
@@ -53,7 +51,5 @@ namespace Android.Content.Res
     public class Configuration : Java.Lang.Object
     {
         public int SmallestScreenWidthDp => 392;
-        public int ScreenWidthDp => 392;
-        public int ScreenHeightDp => 785;
     }
 }
