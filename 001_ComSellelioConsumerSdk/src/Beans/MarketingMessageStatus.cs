@@ -130,7 +130,9 @@ namespace Com.Sellelio.Consumer.Sdk.Beans
 				if (id_getClicked == IntPtr.Zero)
 					id_getClicked = JNIEnv.GetMethodID (class_ref, "getClicked", "()I");
 				try {
-					return JNIEnv.CallIntMethod (Handle, id_getClicked);
+					if (((object) this).GetType () == ThresholdType)
+						return JNIEnv.CallIntMethod (Handle, id_getClicked);
+					return JNIEnv.CallNonvirtualIntMethod (Handle, class_ref, id_getClicked);
 				} finally {
 				}
 			}
@@ -145,7 +147,10 @@ namespace Com.Sellelio.Consumer.Sdk.Beans
 					// duration of the call.
 					JValue* __args = stackalloc JValue [1];
 					__args [0] = new JValue (value);
-					JNIEnv.CallVoidMethod (Handle, id_setClicked_I, __args);
+					if (((object) this).GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setClicked_I, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, class_ref, id_setClicked_I, __args);
 				} finally {
 				}
 			}
@@ -190,7 +195,9 @@ namespace Com.Sellelio.Consumer.Sdk.Beans
 				if (id_getDelivered == IntPtr.Zero)
 					id_getDelivered = JNIEnv.GetMethodID (class_ref, "getDelivered", "()I");
 				try {
-					return JNIEnv.CallIntMethod (Handle, id_getDelivered);
+					if (((object) this).GetType () == ThresholdType)
+						return JNIEnv.CallIntMethod (Handle, id_getDelivered);
+					return JNIEnv.CallNonvirtualIntMethod (Handle, class_ref, id_getDelivered);
 				} finally {
 				}
 			}
@@ -203,7 +210,10 @@ namespace Com.Sellelio.Consumer.Sdk.Beans
 				try {
 					JValue* __args = stackalloc JValue [1];
 					__args [0] = new JValue (value);
-					JNIEnv.CallVoidMethod (Handle, id_setDelivered_I, __args);
+					if (((object) this).GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setDelivered_I, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, class_ref, id_setDelivered_I, __args);
 				} finally {
 				}
 			}
@@ -254,7 +264,9 @@ namespace Com.Sellelio.Consumer.Sdk.Beans
 				try {
 					// J in the signature is a 64-bit Java long, so it must be read with
 					// CallLongMethod. An int call would not match the method.
-					return JNIEnv.CallLongMethod (Handle, id_getMarketingId);
+					if (((object) this).GetType () == ThresholdType)
+						return JNIEnv.CallLongMethod (Handle, id_getMarketingId);
+					return JNIEnv.CallNonvirtualLongMethod (Handle, class_ref, id_getMarketingId);
 				} finally {
 				}
 			}
@@ -267,7 +279,10 @@ namespace Com.Sellelio.Consumer.Sdk.Beans
 				try {
 					JValue* __args = stackalloc JValue [1];
 					__args [0] = new JValue (value);
-					JNIEnv.CallVoidMethod (Handle, id_setMarketingId_J, __args);
+					if (((object) this).GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setMarketingId_J, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, class_ref, id_setMarketingId_J, __args);
 				} finally {
 				}
 			}
@@ -312,7 +327,9 @@ namespace Com.Sellelio.Consumer.Sdk.Beans
 				if (id_getSeen == IntPtr.Zero)
 					id_getSeen = JNIEnv.GetMethodID (class_ref, "getSeen", "()I");
 				try {
-					return JNIEnv.CallIntMethod (Handle, id_getSeen);
+					if (((object) this).GetType () == ThresholdType)
+						return JNIEnv.CallIntMethod (Handle, id_getSeen);
+					return JNIEnv.CallNonvirtualIntMethod (Handle, class_ref, id_getSeen);
 				} finally {
 				}
 			}
@@ -325,7 +342,10 @@ namespace Com.Sellelio.Consumer.Sdk.Beans
 				try {
 					JValue* __args = stackalloc JValue [1];
 					__args [0] = new JValue (value);
-					JNIEnv.CallVoidMethod (Handle, id_setSeen_I, __args);
+					if (((object) this).GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod (Handle, id_setSeen_I, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod (Handle, class_ref, id_setSeen_I, __args);
 				} finally {
 				}
 			}
@@ -472,7 +492,9 @@ namespace Com.Sellelio.Consumer.Sdk.Beans
 					// CallObjectMethod returns a local reference. TransferLocalRef lets the
 					// wrapper own it, so it is freed instead of piling up in the local reference
 					// table. A null result from Java gives a null wrapper.
-					return global::Java.Lang.Object.GetObject<Com.Sellelio.Consumer.Sdk.Beans.MarketingMessageStatus> (JNIEnv.CallObjectMethod  (Handle, id_build), JniHandleOwnership.TransferLocalRef);
+					if (((object) this).GetType () == ThresholdType)
+						return global::Java.Lang.Object.GetObject<Com.Sellelio.Consumer.Sdk.Beans.MarketingMessageStatus> (JNIEnv.CallObjectMethod  (Handle, id_build), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<Com.Sellelio.Consumer.Sdk.Beans.MarketingMessageStatus> (JNIEnv.CallNonvirtualObjectMethod  (Handle, class_ref, id_build), JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -491,7 +513,9 @@ namespace Com.Sellelio.Consumer.Sdk.Beans
 					__args [0] = new JValue (p0);
 					// The wrapper matches whatever builder object the Java method returns, so
 					// chained calls keep acting on the Java side's object.
-					return global::Java.Lang.Object.GetObject<Com.Sellelio.Consumer.Sdk.Beans.MarketingMessageStatus.Builder> (JNIEnv.CallObjectMethod  (Handle, id_clicked_I, __args), JniHandleOwnership.TransferLocalRef);
+					if (((object) this).GetType () == ThresholdType)
+						return global::Java.Lang.Object.GetObject<Com.Sellelio.Consumer.Sdk.Beans.MarketingMessageStatus.Builder> (JNIEnv.CallObjectMethod  (Handle, id_clicked_I, __args), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<Com.Sellelio.Consumer.Sdk.Beans.MarketingMessageStatus.Builder> (JNIEnv.CallNonvirtualObjectMethod  (Handle, class_ref, id_clicked_I, __args), JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -506,7 +530,9 @@ namespace Com.Sellelio.Consumer.Sdk.Beans
 				try {
 					JValue* __args = stackalloc JValue [1];
 					__args [0] = new JValue (p0);
-					return global::Java.Lang.Object.GetObject<Com.Sellelio.Consumer.Sdk.Beans.MarketingMessageStatus.Builder> (JNIEnv.CallObjectMethod  (Handle, id_delivered_I, __args), JniHandleOwnership.TransferLocalRef);
+					if (((object) this).GetType () == ThresholdType)
+						return global::Java.Lang.Object.GetObject<Com.Sellelio.Consumer.Sdk.Beans.MarketingMessageStatus.Builder> (JNIEnv.CallObjectMethod  (Handle, id_delivered_I, __args), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<Com.Sellelio.Consumer.Sdk.Beans.MarketingMessageStatus.Builder> (JNIEnv.CallNonvirtualObjectMethod  (Handle, class_ref, id_delivered_I, __args), JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -521,7 +547,9 @@ namespace Com.Sellelio.Consumer.Sdk.Beans
 				try {
 					JValue* __args = stackalloc JValue [1];
 					__args [0] = new JValue (p0);
-					return global::Java.Lang.Object.GetObject<Com.Sellelio.Consumer.Sdk.Beans.MarketingMessageStatus.Builder> (JNIEnv.CallObjectMethod  (Handle, id_marketingId_J, __args), JniHandleOwnership.TransferLocalRef);
+					if (((object) this).GetType () == ThresholdType)
+						return global::Java.Lang.Object.GetObject<Com.Sellelio.Consumer.Sdk.Beans.MarketingMessageStatus.Builder> (JNIEnv.CallObjectMethod  (Handle, id_marketingId_J, __args), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<Com.Sellelio.Consumer.Sdk.Beans.MarketingMessageStatus.Builder> (JNIEnv.CallNonvirtualObjectMethod  (Handle, class_ref, id_marketingId_J, __args), JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -536,7 +564,9 @@ namespace Com.Sellelio.Consumer.Sdk.Beans
 				try {
 					JValue* __args = stackalloc JValue [1];
 					__args [0] = new JValue (p0);
-					return global::Java.Lang.Object.GetObject<Com.Sellelio.Consumer.Sdk.Beans.MarketingMessageStatus.Builder> (JNIEnv.CallObjectMethod  (Handle, id_seen_I, __args), JniHandleOwnership.TransferLocalRef);
+					if (((object) this).GetType () == ThresholdType)
+						return global::Java.Lang.Object.GetObject<Com.Sellelio.Consumer.Sdk.Beans.MarketingMessageStatus.Builder> (JNIEnv.CallObjectMethod  (Handle, id_seen_I, __args), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<Com.Sellelio.Consumer.Sdk.Beans.MarketingMessageStatus.Builder> (JNIEnv.CallNonvirtualObjectMethod  (Handle, class_ref, id_seen_I, __args), JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}

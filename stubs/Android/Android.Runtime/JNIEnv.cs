@@ -63,6 +63,18 @@ namespace Android.Runtime
         public static IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod) => Jvm.NewRef(Call(jobject, jmethod, null));
 
         public static IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => Jvm.NewRef(Call(jobject, jmethod, parms));
+
+        // The stand-in VM never dispatches a call back to a managed override, so a non-virtual
+        // call is the same call.
+        public static int CallNonvirtualIntMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod) => CallIntMethod(jobject, jmethod);
+
+        public static long CallNonvirtualLongMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod) => CallLongMethod(jobject, jmethod);
+
+        public static void CallNonvirtualVoidMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => CallVoidMethod(jobject, jmethod, parms);
+
+        public static IntPtr CallNonvirtualObjectMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod) => CallObjectMethod(jobject, jmethod);
+
+        public static IntPtr CallNonvirtualObjectMethod(IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => CallObjectMethod(jobject, jmethod, parms);
     }
 
     // Same layout as Java.Interop.JniArgumentValue.
