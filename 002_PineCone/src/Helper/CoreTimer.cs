@@ -47,9 +47,10 @@ namespace PineCone.Helper
                 Utilities.WeakRefAction<CoreTimer>(thiz, self =>
                 {
                     self.Elapsed?.Invoke(self, new EventArgs());
-                    // OnStopped runs after every tick, even when the timer is recurring and keeps
-                    // running.
-                    self.OnStopped();
+                    // OnStopped runs after the tick only when the timer is not recurring, since a
+                    // recurring timer keeps running.
+                    if (!self.IsRecurring)
+                        self.OnStopped();
                 });
             };
         }
