@@ -3,6 +3,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Text.Json.Nodes;
 using PineCone.Server;
 using PineCone.SQLite;
 using StandIn;
@@ -57,6 +58,9 @@ namespace PineCone.Tests
             {
                 Assert.Contains((int)logged, events);
             }
+            // The log database's model version is kept, so the next start upgrades from it.
+            var prefs = JsonNode.Parse(File.ReadAllText(Path.Combine(data, "shared_prefs", "PineConePreferences.json")));
+            Assert.Equal("1", prefs["com.caltavia.pineconeresearch.DataProvider.PREFS_KEY_DATABASE_MODEL_VERSION"]?["string"]?.ToString());
         }
 
         [Fact]

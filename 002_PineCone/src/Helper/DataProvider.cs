@@ -976,10 +976,12 @@ namespace PineCone.Helper
 
 			if (recreateDatabase)
 			{
-				// This method never writes the new version to preferences, so the stored version
-				// stays as it was unless it is saved elsewhere.
+				// The current version is written to preferences below, after create or upgrade,
+				// so the next launch finds it and leaves the database as it is.
 				database.Create();
 			}
+
+			this.PersistentSettings.SetProperty(PrefsKeyDatabaseModelVersion, DataProvider.dbModelCode.ToString());
 		}
 
 		/// <summary>
