@@ -374,6 +374,9 @@ namespace PineCone.SQLite
 			};
 			// The callbacks ignore any id other than the one assigned here.
 			request.AddToQueue (requests, out requestId);
+			if (requestId == Guid.Empty) {
+				throw new DatabaseException (string.Format ("[Database Request] Request \"{0}\" could not be queued", request.GetType ().Name));
+			}
 			waitHandle.WaitOne ();
 			if (ex != null) {
 				throw new DatabaseException (string.Format ("[Database Request {2}] Request \"{0}\" has failed: {1}",
@@ -536,8 +539,9 @@ namespace PineCone.SQLite
 						request.OnRequestCompleted (result);
 					}
 					request = null;
-				} catch (InterruptException) {
+				} catch (InterruptException exception) {
 					Utilities.ConsoleLog ("[Database] Execution of request has been aborted");  
+					request.OnRequestFailed (exception);
 				} catch (Exception exception) {
 					var res = request.OnRequestFailed (exception);
 					lock (curRequestLock) {
