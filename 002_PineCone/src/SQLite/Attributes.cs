@@ -67,8 +67,8 @@ namespace PineCone.SQLite
         /// <summary>
         /// Maps each accepted runtime type to the literal text stored in Value. Enum values are
         /// reduced to their underlying type before lookup, so an int-backed enum uses the int
-        /// entry. Numbers go through ToString with the current culture, so a double such as 1.5 can
-        /// come out as "1,5" under some cultures.
+        /// entry. Integers go through ToString with the current culture; doubles and floats use the
+        /// invariant culture, so a double such as 1.5 always comes out as "1.5".
         /// </summary>
         private static readonly System.Collections.Generic.Dictionary<System.Type, System.Func<object, string>> DefaultValueMapping = new()
         {
@@ -76,8 +76,8 @@ namespace PineCone.SQLite
             { typeof(long), (v) => Convert.ToInt64(v).ToString() },
             { typeof(string), (v) => $"\"{v}\"" },
             { typeof(bool), (v) => Convert.ToBoolean(v) ? "1" : "0" },
-            { typeof(double), (v) => Convert.ToDouble(v).ToString() },
-            { typeof(float), (v) => Convert.ToSingle(v).ToString() },
+            { typeof(double), (v) => Convert.ToDouble(v).ToString(System.Globalization.CultureInfo.InvariantCulture) },
+            { typeof(float), (v) => Convert.ToSingle(v).ToString(System.Globalization.CultureInfo.InvariantCulture) },
             { typeof(System.DateTime), (v) => $"\"{((System.DateTime)v).ToUniversalTime().ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)}\"" },
             { typeof(System.Guid), (v) => $"\"{((System.Guid)v).ToString()}\"" },
         };
