@@ -801,7 +801,9 @@ namespace PineCone.SQLite
                     }
                     else if (destUnderType.IsEnum)
                     {
-                        var val = statement.GetColumnInt(index);
+                        var val = typeof(long).Equals(Enum.GetUnderlyingType(destUnderType))
+                            ? (object)statement.GetColumnInt64(index)
+                            : statement.GetColumnInt(index);
 
                         // Integers with no matching enum member are rejected instead of becoming
                         // unnamed enum values.
