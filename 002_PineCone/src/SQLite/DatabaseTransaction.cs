@@ -94,7 +94,7 @@ namespace PineCone.SQLite
         }
 
         /// <summary>
-        /// Release errors are only logged, so the state becomes Closed even when RELEASE fails.
+        /// Release errors are logged and rethrown, and the state stays Active so a rollback can follow.
         /// </summary>
         public void Commit()
         {
@@ -108,6 +108,8 @@ namespace PineCone.SQLite
             catch (Exception ex)
             {
                 Utilities.ConsoleLog("Cannot release transaction: {0}\n{1}", ex.Message, ex.StackTrace);
+
+                throw;
             }
 
             status = Status.Closed;
