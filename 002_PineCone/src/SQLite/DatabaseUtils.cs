@@ -142,7 +142,9 @@ namespace PineCone.SQLite
                 }
 
                 var usingCols = primKeyColumns.Any() ? $"USING ({string.Join(", ", primKeyColumns)})" : string.Empty;
-                var selectColNames = string.Join(", ", columns.Zip(valRefs, (c, a) => $"{a} AS {c}"));
+                var missingKeys = primKeyColumns.Zip(primKeyValues, (c, v) => new { c, v }).Where(k => !columns.Contains(k.c)).ToList();
+                var selectColNames = string.Join(", ", columns.Zip(valRefs, (c, a) => $"{a} AS {c}")
+                    .Concat(missingKeys.Select((k, i) => $"?{values.Count + i + 1} AS {k.c}")));
                 var selectCols = columns.Select(a => "r." + a);
                 // The anti-join inserts the row only when no row shares the key columns, so a row
                 // that was just updated is not inserted again.
@@ -153,7 +155,7 @@ namespace PineCone.SQLite
                         FROM r
                         LEFT OUTER JOIN ""{dbName}"".""{table.Name}"" tt
                             {usingCols}
-                        WHERE tt.{primKeyColumns.First()} IS NULL;", values.ToArray());
+                        WHERE tt.{primKeyColumns.First()} IS NULL;", values.Concat(missingKeys.Select(k => k.v)).ToArray());
             }
             else
             {
@@ -425,7 +427,7 @@ namespace PineCone.SQLite
                         .FindIndex(column => column.Equals(columnName));
                     if (index != -1)
                     {
-                        existingColumns.Insert(index, columnName);
+                        existingColumns.Insert(Math.Min(index, existingColumns.Count), columnName);
                         allColumns = existingColumns;
                     }
                     else
