@@ -149,8 +149,14 @@ namespace PineCone.Service
                     var taskContinuationFunction =
                     new Func<System.Threading.Tasks.Task<List<DataTransmissionResult>>, List<DataTransmissionResult>>(t =>
 					{
-						taskContinuation(t);
-                        ReleaseContinuation();
+						try
+						{
+							taskContinuation(t);
+						}
+						finally
+						{
+							ReleaseContinuation();
+						}
 
                         // On a cancelled or faulted task, t.Result throws an AggregateException,
                         // so the code paths below reach only when the task ran to completion.
@@ -535,13 +541,17 @@ namespace PineCone.Service
                 // The callback always finishes at 1.0, even when the job was cancelled or faulted.
                 progressAction?.Invoke(currentProcess, Controller.Status, 1.0f);
 
-                // On a faulted or cancelled task, t.Result throws, and onCompleteAction is then
-                // not reached.
-                var prevResult = t.Result.LastOrDefault();
-                if (prevResult != null && Controller.Status == Status.Cancelling)
+                // On a faulted or cancelled task, t.Result throws, so a single result describing
+                // the outcome is reported instead.
+                var dtEx = t.Exception?.InnerException as DataTransmissionException;
+                var results = t.Status == System.Threading.Tasks.TaskStatus.RanToCompletion
+                    ? t.Result
+                    : new List<DataTransmissionResult> { new DataTransmissionResult { Status = dtEx?.Status ?? DataTransmissionStatus.InternalException, Code = dtEx?.Code ?? 0, Message = t.Exception?.InnerException?.Message } };
+                var prevResult = results.LastOrDefault();
+                if (prevResult != null && (Controller.Status == Status.Cancelling || t.IsCanceled))
                     prevResult.Status = DataTransmissionStatus.Cancelled;
 
-                onCompleteAction(t.Result);
+                onCompleteAction(results);
             });
 
             // The first stage of the first process, Preparing for syncWeigths.
