@@ -1866,7 +1866,17 @@ namespace PineCone.Service
             // on the calling thread instead.
             if (startNewTask)
             {
-                Task.Factory.StartNew(taskAction);
+                Task.Factory.StartNew(() =>
+                {
+                    try
+                    {
+                        taskAction();
+                    }
+                    catch (Exception e)
+                    {
+                        FinishOperation(new DataTransmissionResult(operation, DataTransmissionStatus.InternalException, -1, e.Message, e.StackTrace));
+                    }
+                });
             }
             else
             {
