@@ -578,14 +578,14 @@ namespace PineCone.Droid
                 // The receiver is unregistered only when the last handler is removed.
                 batteryStateChanged -= value;
                 // unregisterreceiver
-                if (batteryStateChanged == null)
+                if (batteryStateChanged == null && languageStateChanged == null)
                 {
                     var context = wContext.Target;
                     if (context != null)
                     {
-                        // The same receiver instance serves both events, so this also stops locale
-                        // broadcasts while language handlers are still attached. Unregistering a
-                        // receiver that is not registered throws.
+                        // The same receiver instance serves both events, so it is unregistered only
+                        // once neither event has handlers. Unregistering a receiver that is not
+                        // registered throws.
                         context.UnregisterReceiver(this);
                     }
                 }
@@ -615,13 +615,13 @@ namespace PineCone.Droid
             {
                 languageStateChanged -= value;
                 // unregisterreceiver
-                if (languageStateChanged == null)
+                if (languageStateChanged == null && batteryStateChanged == null)
                 {
                     var context = wContext.Target;
                     if (context != null)
                     {
-                        // Shares the receiver with the battery event, so this also ends battery
-                        // notifications.
+                        // Shares the receiver with the battery event, so it is unregistered only
+                        // once neither event has handlers.
                         context.UnregisterReceiver(this);
                     }    
                 }
