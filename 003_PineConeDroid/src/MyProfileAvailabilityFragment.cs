@@ -36,7 +36,7 @@ namespace PineCone.Droid
 								// with the DateViewHolder built for the same
 								// DemographicAttributeCode.
 								return new List<Service.DemographicAttributeItem> () { 
-										new Service.DemographicAttributeItem { Code = DemographicAttributeCode.UnavailableDate.NumberString(), Value = demographicAvailability.UnavailableDate },
+										new Service.DemographicAttributeItem { Code = DemographicAttributeCode.UnavailableDate.NumberString(), Value = demographicAvailability?.UnavailableDate },
 										new Service.DemographicAttributeItem { Code = DemographicAttributeCode.ExpectedReturn.NumberString(), Value = demographicAvailability?.ExpectedReturn } 
 								};
 						}
