@@ -11,8 +11,8 @@ namespace PineCone.Droid {
         #region Fields
 
         /// <summary>
-        /// No page is added at -1, so reading PreferLanguageFragment reaches fragmentList[-1]
-        /// unless the manager already holds a fragment there.
+        /// No page is added at -1, so PreferLanguageFragment returns only a fragment
+        /// the manager already holds there, else null.
         /// </summary>
         public const int PreferredLanguageFragmentItemPosition = -1;
         public const int PersonalInfoFragmentItemPosition = 0;
@@ -36,7 +36,7 @@ namespace PineCone.Droid {
         public MyProfileContactFragment ContactDetailsFragment => GetItem(ContactDetailsFragmentItemPosition) as MyProfileContactFragment;
         public MyProfilePasswordFragment PasswordFragment => GetItem(PasswordFragmentItemPosition) as MyProfilePasswordFragment;
         public MyProfileSecurityQuestionFragment SecurityQuestionFragment => GetItem(SecurityQuestionFragmentItemPosition) as MyProfileSecurityQuestionFragment;
-        public PreferredLanguageFragment PreferLanguageFragment => GetItem(PreferredLanguageFragmentItemPosition) as PreferredLanguageFragment;
+        public PreferredLanguageFragment PreferLanguageFragment => GetFragment(PreferredLanguageFragmentItemPosition) as PreferredLanguageFragment;
         /// <summary>
         /// Seven, the pages added in the constructor.
         /// </summary>
