@@ -68,12 +68,14 @@ namespace PineCone.Droid
                     case MotionEventActions.Down:
                         selectedTextView.SetTypeface(null, TypefaceStyle.Bold);
                         break;
-                    // On release the title goes back to normal even when the tab is selected. The
-                    // click that follows then applies bold again through MakeTabAsSelected.
+                    // On release the title goes back to normal unless the tab is selected. A
+                    // click that follows then applies bold through MakeTabAsSelected.
                     case MotionEventActions.Up:
                     case MotionEventActions.Cancel:
 #pragma warning disable CA1416 // Validate platform compatibility
-                        selectedTextView.SetTypeface(null, TypefaceStyle.Normal);
+                        selectedTextView.SetTypeface(null, tabViewsList.Any(elem => elem.TabView == v && elem.IsSelected)
+                            ? TypefaceStyle.Bold
+                            : TypefaceStyle.Normal);
 #pragma warning restore CA1416 // Validate platform compatibility
                         break;
                 }
