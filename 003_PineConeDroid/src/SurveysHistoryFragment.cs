@@ -21,6 +21,7 @@ namespace PineCone.Droid
     public class SurveysHistoryFragment : Fragment
     {
         private bool isFirstResume = true;
+        private bool updatePending;
 
         private SurveysHistoryAdapter historyAdapter;
         private RecyclerView recyclerView;
@@ -48,7 +49,7 @@ namespace PineCone.Droid
         public override void OnResume()
         {
             base.OnResume();
-            if (isFirstResume)
+            if (isFirstResume || updatePending)
             {
                 UpdateViews(dataIsLoading);
                 isFirstResume = false;
@@ -68,6 +69,7 @@ namespace PineCone.Droid
         public void UpdateViews(bool isLoading)
         {
             dataIsLoading = isLoading;
+            updatePending = !IsResumed;
 
             if (IsResumed)
             {
