@@ -1,3 +1,4 @@
+using PineCone.Helper;
 using PineCone.Model;
 using System;
 using System.Linq;
@@ -48,7 +49,7 @@ namespace PineCone.Business
 
 
             //Common
-            if (String.IsNullOrEmpty(newPassword) || newPassword.Length < 8)
+            if (String.IsNullOrEmpty(newPassword) || newPassword.Length < Constants.PaswordValidationMinLength)
                 result |= PasswordValidation.MinCharacterLength;
 
             // After this point null is treated as empty, so a null password also gets the digit,
@@ -91,7 +92,7 @@ namespace PineCone.Business
                 result |= PasswordValidation.NewPasswordIsEmpty;
 
             //Common
-            if (String.IsNullOrEmpty(newPassword) || newPassword.Length < 8)
+            if (String.IsNullOrEmpty(newPassword) || newPassword.Length < Constants.PaswordValidationMinLength)
                 result |= PasswordValidation.MinCharacterLength;
 
             newPassword = newPassword ?? String.Empty;
@@ -124,7 +125,7 @@ namespace PineCone.Business
             // flags.
             if (String.IsNullOrEmpty(ans))
                 result = SecretAnswerValition.Blank;
-            else if (ans.Length > 50)
+            else if (ans.Length > Constants.SecretAnswerMaxLength)
                 result = SecretAnswerValition.MaxLengthExceeded;
 
             return result;
@@ -148,9 +149,9 @@ namespace PineCone.Business
 
             // Exactly 10 characters is required, so for example "12345" gets ValidLengthNotReached
             // and 11 digits get MaxLengthExceeded.
-            if(phoneNumber.Length > 10)
+            if(phoneNumber.Length > Constants.PhoneNumberValidLength)
                 result |= PhoneNumberValition.MaxLengthExceeded;
-            else if(phoneNumber.Length < 10)
+            else if(phoneNumber.Length < Constants.PhoneNumberValidLength)
                 result |= PhoneNumberValition.ValidLengthNotReached;
 
             return result;

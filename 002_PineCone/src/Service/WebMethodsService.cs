@@ -1939,7 +1939,7 @@ namespace PineCone.Service
                     // status checking with the specific response
                     int statusCode;
                     // check the special case if the session is expired, then we have to process this response specifically
-                    if (int.TryParse(response.ResponseWrapper.Response.Status.StatusCode, out statusCode) && statusCode == 162)
+                    if (int.TryParse(response.ResponseWrapper.Response.Status.StatusCode, out statusCode) && statusCode == (int)WebStatusCode.SessionExpired)
                     {
                         FinishOperation(new DataTransmissionResult(operation, DataTransmissionStatus.SessionExpired, statusCode, response.ResponseWrapper.Response.Status.StatusMessage));
                     }
