@@ -43,9 +43,11 @@ namespace PineCone.Droid
         protected readonly WeakReference wActivity;
         private EventHandler<DialogClickEventArgs> positiveButtonEventHandler;
         private EventHandler<DialogClickEventArgs> negativeButtonEventHandler;
+        private EventHandler<DialogClickEventArgs> neutralButtonEventHandler;
 
         private int positiveButtonResId;
         private int negativeButtonResId;
+        private int neutralButtonResId;
 
         private Action<string> linkClicksAction;
 
@@ -132,6 +134,7 @@ namespace PineCone.Droid
             alertDialog.OnSetHTMLMessageSupport(htmlMessageSupport, linkClicksAction);
             alertDialog.SetPositiveButtonHandler(positiveButtonResId, positiveButtonEventHandler);
             alertDialog.SetNegativeButtonHandler(negativeButtonResId, negativeButtonEventHandler);
+            alertDialog.SetNeutralButtonHandler(neutralButtonResId, neutralButtonEventHandler);
             // Only messages set through the string overload are stored; a message set by resource
             // id never reaches the custom dialog.
             if (!string.IsNullOrEmpty(message))
@@ -254,6 +257,8 @@ namespace PineCone.Droid
 			};
 
             base.SetNeutralButton(resId, handler);
+            this.neutralButtonResId = resId;
+            this.neutralButtonEventHandler = handler;
             this.NeutralButtonDisabled = !enabled;
             return this;
         }

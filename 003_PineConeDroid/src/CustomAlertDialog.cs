@@ -6,8 +6,8 @@ using Android.Text;
 namespace PineCone.Droid
 {
     /// <summary>
-    /// Base of the app's dialogs, which AlertDialogBuilder fills: message, and the positive and
-    /// negative buttons given by string resource id.
+    /// Base of the app's dialogs, which AlertDialogBuilder fills: message, and the positive,
+    /// negative and neutral buttons given by string resource id.
     /// </summary>
     public class CustomAlertDialog : AlertDialog
     {
@@ -53,6 +53,14 @@ namespace PineCone.Droid
             if (resId != 0)
             {
                 SetButton((int)DialogButtonType.Negative, Context.GetString(resId), handler);
+            }
+        }
+
+        public void SetNeutralButtonHandler(int resId, EventHandler<DialogClickEventArgs> handler)
+        {
+            if (resId != 0)
+            {
+                SetButton((int)DialogButtonType.Neutral, Context.GetString(resId), handler);
             }
         }
     }

@@ -291,7 +291,8 @@ namespace PineCone.Droid
 		{
 			HouseholdMemberViewHolder firstHoldedByInvisible = null;
 
-			foreach (var elem in HouseholdAllViewHolders) 
+			var holders = HouseholdAllViewHolders;
+			foreach (var elem in holders) 
 			{
 				if ((removeNewCreate && elem.State == DemographicAttributeEnteredValue.State.NewlyCreated) ||
 				    (elem.State == DemographicAttributeEnteredValue.State.PendingDeletion)) 
@@ -309,16 +310,16 @@ namespace PineCone.Droid
 				else 
 				{
 					// A visible member after a gap moves its data into the first hidden slot. The
-					// slot it leaves becomes the new first hidden slot, which is always the next
-					// one after the filled slot, so one pass is enough.
+					// new first hidden slot is always the next one after the filled slot, so one
+					// pass is enough.
 					if (firstHoldedByInvisible != null) 
 					{
 						firstHoldedByInvisible.SwapData(elem);
 						// SwapData copies AttributeState too, so the moved-from holder must be set
-						// hidden again below.
-						firstHoldedByInvisible = elem;
+						// hidden again.
+						elem.State = DemographicAttributeEnteredValue.State.Empty;
 
-						firstHoldedByInvisible.State = DemographicAttributeEnteredValue.State.Empty;
+						firstHoldedByInvisible = holders[holders.IndexOf(firstHoldedByInvisible) + 1];
 					}
 				}
 			}
@@ -893,8 +894,9 @@ namespace PineCone.Droid
 				// NOTE: HouseholdMemberViewHolder is equivalent to not restored state
 				bool isSet = false;
 
-				// Append or update data list with response
-				var nonBusyAttrsList = Caller.NonBusyHouseholdAttributeCodesList;
+				// Append or update data list with response; a shown member reloads its own codes
+				var nonBusyAttrsList = State == DemographicAttributeEnteredValue.State.Empty ? Caller.NonBusyHouseholdAttributeCodesList
+					: new List<(DemographicAttributeCode, DemographicAttributeCode)> { (GenderItem.AttrCode.Value, DateItem.AttrCode.Value) };
 				if (nonBusyAttrsList.Any()) 
 				{
 					var attrsPair = nonBusyAttrsList.First();
@@ -1037,7 +1039,7 @@ namespace PineCone.Droid
 				State = DemographicAttributeEnteredValue.State.NewlyCreated;
 
 				// Initial values
-				gender.EnteredValue = (gender.MetaDataItemList.Any() ? gender.MetaDataItemList.First().Code : null);
+				gender.EnteredValue = (gender.MetaDataItemList?.Any() == true ? gender.MetaDataItemList.First().Code : null);
 				DateItem.EnteredValue = DateTime.Now.ToString("MM'/'dd'/'yyyy");
 			}
 

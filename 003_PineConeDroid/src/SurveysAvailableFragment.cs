@@ -18,6 +18,7 @@ namespace PineCone.Droid
     public class SurveysAvailableFragment : Fragment
     {
         private bool isFirstResume = true;
+        private bool updatePending;
 
         private SurveysAvailableAdapter adapter;
         private RecyclerView recyclerView;
@@ -60,9 +61,9 @@ namespace PineCone.Droid
         public override void OnResume()
         {
             base.OnResume();
-            // Only the first resume applies state that UpdateViews stored while the fragment was
-            // not yet resumed; later refreshes must come through UpdateViews.
-            if (isFirstResume)
+            // The first resume, and any resume after UpdateViews was called while the fragment
+            // was not resumed, applies the stored state; other refreshes come through UpdateViews.
+            if (isFirstResume || updatePending)
             {
                 UpdateViews(dataIsLoading);
                 isFirstResume = false;
@@ -71,11 +72,12 @@ namespace PineCone.Droid
 
         /// <summary>
         /// Safe to call before the views exist: the flag is always stored, but views are touched
-        /// only while resumed, and OnResume replays it once.
+        /// only while resumed, and the next OnResume replays it.
         /// </summary>
         public void UpdateViews(bool isLoading)
         {
             dataIsLoading = isLoading;
+            updatePending = !IsResumed;
 
             if (IsResumed)
             {

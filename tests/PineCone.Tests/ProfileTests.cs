@@ -75,6 +75,13 @@ namespace PineCone.Tests
             OpenProfile();
             Device.Click("tab_household");
             Device.Click("my_profile_demographics_edit_button");
+            Device.Click("date_view");
+            Device.Date(new DateTime(2000, 1, 1));
+            var cancelled = Device.Click("cancel_button");
+            Assert.Contains("\"03/02/2012\"", cancelled);
+            Assert.DoesNotContain("01/01/2000", cancelled);
+
+            app.TapAgain("my_profile_demographics_edit_button");
             Device.Click("button_new");
             Assert.Contains("Your household has been updated.", Device.Click("my_profile_demographics_update_button"));
             var values = Member("anna").Values;

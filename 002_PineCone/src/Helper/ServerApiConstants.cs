@@ -429,7 +429,7 @@ namespace PineCone.Helper
 		public const string RequestNameSetSecurityQuestions = "SetSecurityQuestions";
 		public const string RequestNameUpdateSecurityQuestions = "UpdateSecurityQuestions";
 		public const string RequestNamePhoneUpdate = "PhoneUpdate";
-		public const string RequestNamePasswordUpdate = "PhoneUpdate";
+		public const string RequestNamePasswordUpdate = "PasswordUpdate";
 		public const string RequestNameForgotUserId = "ForgotUserID";
 		public const string RequestNameRecentActivities = "RecentActivitiesRq";
         public const string RequestNameSurveyAssignments = "SurveyAssignmentRq";

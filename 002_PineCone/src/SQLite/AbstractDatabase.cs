@@ -533,10 +533,12 @@ namespace PineCone.SQLite
 					}, allowInterruption: true)) {
 						throw new DatabaseException ("[Database] Failed to setup database connection!");
 					}
-					// A request cancelled before it started gets neither a completion nor a
-					// failure callback.
+					// A request cancelled before it started reports a failure, as an interrupted
+					// one does, so a waiter in ExecuteRequest is released.
 					if (!requestWasCancelled) {
 						request.OnRequestCompleted (result);
+					} else {
+						request.OnRequestFailed (new InterruptException ());
 					}
 					request = null;
 				} catch (InterruptException exception) {
